@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class AllPlayers : AllTeam
+public partial class AllPlayers : AllTeam
 {
     /// <summary>
     /// Loads the squad for the named team into the shared fields (batsmanNames, batsmanHand,

@@ -3,13 +3,6 @@ using System;
 
 public partial class AllPlayers : AllTeam{
 
-    private string[] batsmanNames;
-	private string[] batsmanHand;
-	private string[] BowlerStyle;
-	private string[] BowlerHand;
-	private string[] BowlerColor;
-	private bool isArrange_batsman;
-	private int wk_pos;
 	private string[] allrounderList;
 	private string[] bowlerStyle_selection;
 	private string current_team_name;

@@ -1,0 +1,49 @@
+// The MainMenu scene: the menu object with mainMenuEvents, its button groups and buttons, and the kept objects.
+using UnityEngine;
+using static SceneKit;
+
+public static class MainMenuScene
+{
+	/// <summary>Sound_Obj and GameDetail: made once by the first scene that needs them and kept across scenes
+	/// (the loading screen destroys GameDetail once it has the next screen; the next scene makes it again).</summary>
+	public static void Kept()
+	{
+		Persistent("Sound_Obj", go =>
+		{
+			Add<AudioSource>(go);
+			Add<Sound_Play>(go);
+			Add<FBScript>(go);
+			Add<sendValuestoGamecenter>(go);
+			Add<inapppurchase_and>(go);
+			Add<sharetwitter>(go);
+		});
+		Persistent("GameDetail", go => Add<GameDetails>(go));
+	}
+
+	public static void Build()
+	{
+		Kept();
+		GameObject menu = Make("MainMenu");
+		mainMenuEvents events = Add<mainMenuEvents>(menu);
+		events.detail = GameObject.Find("GameDetail");
+		events.btnGroup1 = Make("btnGroup1", menu);
+		Add<Animator>(events.btnGroup1);
+		events.btnGroup2 = Make("btnGroup2", menu, false);
+		events.countinue_btn = Button("countinue", events.btnGroup2, menu);
+		events.countinue_btn.SetActive(false);
+		Button("mycareer", events.btnGroup1, menu);
+		Button("back", events.btnGroup2, menu);
+		Button("newcarrer", events.btnGroup2, menu);
+		events.practice = Make("practice", events.btnGroup1);
+		events.lock_quick_obj = Make("lock_quick", events.btnGroup1);
+		events.alort_delete = Make("alort_delete", menu, false);
+	}
+
+	static GameObject Button(string value, GameObject group, GameObject menu)
+	{
+		mainmenuClickEvents click = Add<mainmenuClickEvents>(Make("btn_" + value, group));
+		click._scriptObj = menu;
+		click.value = value;
+		return click.gameObject;
+	}
+}

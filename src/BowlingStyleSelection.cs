@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class BowlingStyleSelection : MonoBehaviour
+{
+	public void SubmitStyle()
+	{
+	}
+}

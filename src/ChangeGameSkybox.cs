@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class ChangeGameSkybox : MonoBehaviour
+{
+	public void skyboxChange(int index)
+	{
+	}
+}

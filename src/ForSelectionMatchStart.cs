@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class ForSelectionMatchStart : MonoBehaviour
+{
+	public void changeTut(string tutName)
+	{
+	}
+}

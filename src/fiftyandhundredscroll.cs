@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class fiftyandhundredscroll : MonoBehaviour
+{
+	public GameObject skip_Btn;
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class normalplay : MonoBehaviour
+{
+	public void resetoverendanim()
+	{
+	}
+}

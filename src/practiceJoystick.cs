@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class practiceJoystick : MonoBehaviour
+{
+	public string batsmantype;
+
+	public void Enable()
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class practiceKeeper : MonoBehaviour
+{
+	public void keeperidle()
+	{
+	}
+
+	public void readyKeeper()
+	{
+	}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class practiceball : MonoBehaviour
+{
+	public int throwballspeed;
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class resetAllPrefab : MonoBehaviour
+{
+	public void resetAllData()
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class tossnavigation : MonoBehaviour
+{
+	public void tossAnimShown()
+	{
+	}
+}

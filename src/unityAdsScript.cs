@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class unityAdsScript : MonoBehaviour
+{
+	public void ShowAd()
+	{
+	}
+}
