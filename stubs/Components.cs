@@ -62,6 +62,7 @@ namespace UnityEngine
 		public Material[] materials { get => new[] { material }; set => material = value.Length > 0 ? value[0] : null; }
 	}
 	public class MeshRenderer : Renderer { }
+	public class TrailRenderer : Renderer { }
 
 	public class LineRenderer : Renderer
 	{

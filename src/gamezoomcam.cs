@@ -1,0 +1,14 @@
+using UnityEngine;
+
+/// <summary>
+/// The zoom camera that follows the play; a fielder's throw locks its field of view.
+/// </summary>
+public class gamezoomcam : MonoBehaviour
+{
+	public bool isFovLock;
+
+	void fn_fovlock()
+	{
+		isFovLock = true;
+	}
+}
