@@ -10,8 +10,14 @@ public static class MainMenuScene
 	{
 		Persistent("Sound_Obj", go =>
 		{
-			Add<AudioSource>(go);
-			Add<Sound_Play>(go);
+			Add<AudioListener>(go);
+			Sound_Play sound = Add<Sound_Play>(go);
+			sound.musicSource = Add<AudioSource>(go);
+			sound.musicSource.loop = true;
+			sound.effectSource = Add<AudioSource>(go);
+			sound.voiceSource = Add<AudioSource>(go);
+			sound.crowdSource = Add<AudioSource>(go);
+			sound.crowdSource.loop = true;
 			Add<FBScript>(go);
 			Add<sendValuestoGamecenter>(go);
 			Add<inapppurchase_and>(go);

@@ -24,4 +24,17 @@ public class GameDetails : MonoBehaviour
 	{
 		return null;
 	}
+
+	// The screen the loading screen is to open, kept until it asks.
+	public string nextScreen = string.Empty;
+
+	public void nextActiveScreen(string screen)
+	{
+		nextScreen = screen;
+	}
+
+	public void GetNextScreen(GameObject loader)
+	{
+		loader.SendMessage("LoadNextScreenName", nextScreen);
+	}
 }
