@@ -135,6 +135,16 @@ public static class Host
 				Console.WriteLine("scene " + Engine.SceneName);
 				foreach (GameObject g in Engine.Objects) if (g.transform.parent == null) Tree(g, "  ");
 				break;
+			case "gplay" when n >= 2:
+				GooglePlayManager play = SA_Singleton<GooglePlayManager>.Instance;
+				if (w[1] == "friend" && n >= 4) play.AddPlayer(w[2], Rest(3), new Texture2D(96, 96) { name = w[2] + "_icon" });
+				else if (w[1] == "request" && n >= 5) { play.AddPendingRequest(w[2], (GPGameRequestType)Enum.Parse(typeof(GPGameRequestType), "TYPE_" + w[3], true), 1, Rest(4)); play.DetectPendingRequests(); }
+				else if (w[1] == "disconnect") SA_Singleton<GooglePlayConnection>.Instance.Disconnect();
+				else Console.WriteLine("unknown command: " + line);
+				break;
+			case "dialog" when n == 2:
+				if (!AndroidDialog.AnswerLast((AndroidDialogResult)Enum.Parse(typeof(AndroidDialogResult), w[1], true))) Console.WriteLine("no dialog open");
+				break;
 			default:
 				Console.WriteLine("unknown command: " + line);
 				break;

@@ -1,5 +1,6 @@
 // The MainMenu scene: the menu object with mainMenuEvents, its button groups and buttons, and the kept objects.
 using UnityEngine;
+using UnityEngine.UI;
 using static SceneKit;
 
 public static class MainMenuScene
@@ -43,6 +44,34 @@ public static class MainMenuScene
 		events.practice = Make("practice", events.btnGroup1);
 		events.lock_quick_obj = Make("lock_quick", events.btnGroup1);
 		events.alort_delete = Make("alort_delete", menu, false);
+		Shop(menu);
+		Friends(events.btnGroup2);
+	}
+
+	/// <summary>The shop's boxes, on "buttonscripts" (no scene of src/ holds a shop, so the menu does).</summary>
+	static void Shop(GameObject menu)
+	{
+		buyalortBox box = Add<buyalortBox>(Make("buttonscripts", menu));
+		box.inapp_obj = Make("inapp_pannel", box.gameObject, false);
+		box.success_obj = Make("buy_success", box.gameObject, false);
+		box.nointernet_obj = Make("nointernet_popup", box.gameObject, false);
+	}
+
+	/// <summary>The Google Play friends panel with three friend slots, in the My Career group.</summary>
+	static void Friends(GameObject group)
+	{
+		social_connection_googleplay social = Add<social_connection_googleplay>(Make("friends", group));
+		social.profile = new GameObject[3];
+		social.Name = new Text[3];
+		social.avatar = new GameObject[3];
+		for (int i = 0; i < 3; i++)
+		{
+			social.profile[i] = Make("friend" + i, social.gameObject);
+			social.Name[i] = WithText("friend" + i + "_name", "", social.profile[i]).GetComponent<Text>();
+			social.avatar[i] = Make("friend" + i + "_avatar", social.profile[i]);
+			Add<MeshRenderer>(social.avatar[i]);
+		}
+		social.batIcon = new Texture2D(64, 64) { name = "bat" };
 	}
 
 	static GameObject Button(string value, GameObject group, GameObject menu)

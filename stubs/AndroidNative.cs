@@ -10,6 +10,7 @@ public static class SA_Singleton<T> where T : class, new()
 	static T shared;
 	public static T Instance => shared ?? (shared = new T());
 	public static T instance => Instance;
+	internal static void Reset() => shared = null;
 }
 
 public enum GPConnectionState { STATE_DISCONNECTED, STATE_CONNECTING, STATE_CONNECTED }
@@ -33,6 +34,13 @@ public class GooglePlayConnection
 {
 	public static GPConnectionState State { get; private set; } = GPConnectionState.STATE_DISCONNECTED;
 	public static event Action<GooglePlayConnectionResult> ActionConnectionResultReceived = delegate { };
+
+	internal static void Reset()
+	{
+		State = GPConnectionState.STATE_DISCONNECTED;
+		ActionConnectionResultReceived = delegate { };
+		SA_Singleton<GooglePlayConnection>.Reset();
+	}
 
 	public void Connect()
 	{
@@ -74,6 +82,13 @@ public class GooglePlayManager
 	readonly Dictionary<string, int> scores = new Dictionary<string, int>();
 	public readonly List<GPGameRequest> sentRequests = new List<GPGameRequest>();
 	public List<string> friendsList = new List<string>();
+
+	internal static void Reset()
+	{
+		ActionFriendsListLoaded = delegate { };
+		ActionPendingGameRequestsDetected = delegate { };
+		SA_Singleton<GooglePlayManager>.Reset();
+	}
 
 	// Stand-in only (host or test): a player the local player knows as a friend.
 	public void AddPlayer(string id, string name, Texture2D icon)
@@ -142,6 +157,8 @@ public class AndroidDialog
 {
 	static AndroidDialog open;
 	public event Action<AndroidDialogResult> ActionComplete = delegate { };
+
+	internal static void Reset() => open = null;
 
 	public static AndroidDialog Create(string title, string message)
 	{

@@ -35,7 +35,7 @@ namespace UnityEngine
 		public static List<GameObject> Objects => all.FindAll(g => g.InScene);
 		public static IDictionary<string, object> Prefs => PlayerPrefs.Data;
 
-		/// <summary>A fresh world: no objects, time 0, timeScale 1, PlayerPrefs empty and in memory, Random seeded 0.</summary>
+		/// <summary>A fresh world: no objects, time 0, timeScale 1, PlayerPrefs empty and in memory, Random seeded 0, Google Play and IAP stand-ins fresh.</summary>
 		public static void Reset()
 		{
 			foreach (GameObject g in all) { g.destroyed = true; foreach (Component c in g.components) c.destroyed = true; }
@@ -47,6 +47,7 @@ namespace UnityEngine
 			Random.InitState(0);
 			Resources.cache.Clear();
 			QualitySettings.level = 0;
+			GooglePlayConnection.Reset(); GooglePlayManager.Reset(); AndroidDialog.Reset(); Purchasing.UnityPurchasing.pay = false;
 		}
 
 		/// <summary>One frame: scene loads, Starts, FixedUpdates, Updates, coroutines, then end-of-frame destroys.</summary>
