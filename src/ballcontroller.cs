@@ -100,4 +100,30 @@ public class ballcontroller : MonoBehaviour
 	{
 		GetComponent<TrailRenderer>().enabled=val;
 	}
+
+	// The ball ends once; resetballEndChk opens that again when the keeper throws the ball back in.
+	private bool isballEnd;
+	// A wide or no-ball that runs on to the boundary counts four.
+	public bool isWidefour, isNoballfour;
+
+	void DelayBallEnd()
+	{
+		if(!isballEnd)
+		{
+			isballEnd=true;
+			GameObject.Find(PlayerPrefs.GetString("currentControl")).SendMessage("ResetAll");
+		}
+	}
+	void resetballEndChk()
+	{
+		isballEnd=false;
+	}
+	void Noballfour_enablefn()
+	{
+		isNoballfour=true;
+	}
+	void Widefour_enablefn()
+	{
+		isWidefour=true;
+	}
 }

@@ -4,6 +4,12 @@ public class bowlertoWK : MonoBehaviour
 {
 	public void runOutChance(bool chance)
 	{
+		// A run-out chance keeps the ball live: the bowler stops walking it in.
+		if (chance)
+		{
+			isWalk = false;
+			GetComponent<Animator>().SetBool("walk", false);
+		}
 	}
 
 	/// <summary>

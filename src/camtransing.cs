@@ -29,4 +29,11 @@ public class camtransing : MonoBehaviour
 		if (isLook && ball)
 			transform.LookAt(ball.transform);
 	}
+
+	public bool isStopYlook;
+
+	public void camStopYlook(bool val)
+	{
+		isStopYlook = val;
+	}
 }

@@ -11,4 +11,10 @@ public class gamezoomcam : MonoBehaviour
 	{
 		isFovLock = true;
 	}
+
+	/// <summary>The keeper has the throw: its zoom is off, the field of view free again.</summary>
+	void Throwzoomoff()
+	{
+		isFovLock = false;
+	}
 }
