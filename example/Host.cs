@@ -18,6 +18,7 @@ public static class Host
 	{
 		["MainMenu"] = MainMenuScene.Build,
 	};
+	static Host() { MatchScene.Register(); }
 
 	/// <summary>Loads the scene through SceneManager and runs a frame, so that its scripts' Start has run.</summary>
 	public static void Start(string scene)

@@ -2,30 +2,127 @@ using UnityEngine;
 
 public class BatsmanCreation : MonoBehaviour
 {
+	public GameObject batsman;
+	public string[] batsmanNames, batsmanHands;
+	public string battingTeam = string.Empty;
+	public int target;
+	public bool isSimulation;
+	public int walkBatsman;
+
+	int batsman1, batsman2 = 1, strikerCount = 1;
+	GameObject striker, nonstriker;
+	Vector3 strikerPlace = new Vector3(10.5f, 0f, 0.4f);
+	Vector3 nonstrikerPlace = new Vector3(-10.5f, 0f, -0.6f);
+
 	public int getBatsman1id()
 	{
-		return 0;
+		return batsman1;
 	}
 
 	public int getBatsman2id()
 	{
-		return 0;
+		return batsman2;
 	}
 
 	public int getStrikercount()
 	{
-		return 0;
+		return strikerCount;
 	}
 
 	public void preResetBatsman()
 	{
+		if (striker)
+		{
+			striker.transform.position = strikerPlace;
+		}
+		if (nonstriker)
+		{
+			nonstriker.transform.position = nonstrikerPlace;
+		}
 	}
 
 	public void removeAllChar()
 	{
+		Destroy(striker);
+		Destroy(nonstriker);
 	}
 
 	public void singleHawkShow(bool show)
 	{
+	}
+
+	/// <summary>
+	/// The two batsmen in, by their batting ids: the striker faces from (10.5, 0, 0.4), the non-striker
+	/// backs up at the bowler's end.
+	/// </summary>
+	public void GenerateBatsman()
+	{
+		striker = Instantiate(batsman);
+		striker.name = "striker";
+		nonstriker = Instantiate(batsman);
+		nonstriker.name = "nonstriker";
+		preResetBatsman();
+		striker.transform.LookAt(nonstrikerPlace);
+		nonstriker.transform.LookAt(strikerPlace);
+	}
+
+	public void getBatsmanNames(string[] names)
+	{
+		batsmanNames = names;
+	}
+
+	public void getBatsmanControl(string[] hands)
+	{
+		batsmanHands = hands;
+	}
+
+	public void batingteamname(string val)
+	{
+		battingTeam = val;
+	}
+
+	public void battingTarget(int val)
+	{
+		target = val;
+	}
+
+	public void Start_usersimulation()
+	{
+		isSimulation = true;
+	}
+
+	public void autoSimulateController(bool val)
+	{
+		isSimulation = val;
+	}
+
+	/// <summary>
+	/// The user's batsman takes strike: when he is at the non-striker's end the two change ends.
+	/// </summary>
+	public void exchangeBatsman()
+	{
+		if (batsman2 == PlayerPrefs.GetInt("user_bat_id"))
+		{
+			int id = batsman1;
+			batsman1 = batsman2;
+			batsman2 = id;
+		}
+	}
+
+	public void loadWalkScriptToBatsman(int val)
+	{
+		walkBatsman = val;
+	}
+
+	public void RemoveBatsmanScript()
+	{
+		foreach (GameObject b in new GameObject[] { striker, nonstriker })
+		{
+			if (b)
+			{
+				Destroy(b.GetComponent<Batinganimation>());
+				Destroy(b.GetComponent<MovementControl>());
+			}
+		}
 	}
 }

@@ -4,6 +4,19 @@ public class FielderCreation : MonoBehaviour
 {
 	public bool isStopUpdate;
 
+	public GameObject fielder, keeper;
+	public string[] fielderNames, fielderHands, fielderStyles, fielderColors, fielderRoles;
+	public bool cutshotrun;
+
+	// The field: nine positions and the bowler last; the keeper stands behind the striker's stumps.
+	string[] positions = { "Fast_slip1st_Option1_A", "point", "cover", "midoff", "midon", "midwicket", "squareleg", "fineleg", "thirdman", "Bowl" };
+	Vector3[] places = {
+		new Vector3(15f, 0f, 3f), new Vector3(8f, 0f, 25f), new Vector3(-5f, 0f, 30f), new Vector3(-25f, 0f, 10f), new Vector3(-25f, 0f, -10f),
+		new Vector3(-5f, 0f, -30f), new Vector3(8f, 0f, -25f), new Vector3(40f, 0f, -20f), new Vector3(40f, 0f, 20f), new Vector3(-14f, 0f, 0f) };
+	Vector3 keeperPlace = new Vector3(14f, 0f, 0f);
+	GameObject[] fielders = new GameObject[0];
+	GameObject keeperObj;
+
 	public void ActivateFielder(string[] fielderNames)
 	{
 	}
@@ -14,26 +27,49 @@ public class FielderCreation : MonoBehaviour
 
 	public void fielderBowl(string[] bowlerStyles)
 	{
+		fielderStyles = bowlerStyles;
 	}
 
 	public void fielderBowl_color(string[] colors)
 	{
+		fielderColors = colors;
 	}
 
 	public void fielderBowl_hand(string[] hands)
 	{
+		fielderHands = hands;
 	}
 
 	public void fielderPlace()
 	{
+		for (int i = 0; i < fielders.Length; i++)
+		{
+			if (fielders[i])
+			{
+				fielders[i].transform.position = places[i];
+				fielders[i].transform.LookAt(Vector3.zero);
+			}
+		}
+		if (keeperObj)
+		{
+			keeperObj.transform.position = keeperPlace;
+		}
 	}
 
 	public void hardreset_play()
 	{
+		fielderPlace();
+		gameObject.GetComponent<BatsmanCreation>().preResetBatsman();
 	}
 
 	public void removeAllChar()
 	{
+		foreach (GameObject f in fielders)
+		{
+			Destroy(f);
+		}
+		Destroy(keeperObj);
+		fielders = new GameObject[0];
 	}
 
 	public void RemoveFielderScript()
@@ -47,14 +83,84 @@ public class FielderCreation : MonoBehaviour
 
 	public void setAllRounderStats(string[] allrounders)
 	{
+		fielderRoles = allrounders;
 	}
 
 	public void setfieldername(string[] names)
 	{
+		fielderNames = names;
 	}
 
 	public GameObject setKeeper_cutscene()
 	{
 		return null;
+	}
+
+	/// <summary>
+	/// The fielding side's keeper keeps wicket, the last other player who bowls takes the ball, and the
+	/// rest take the positions in squad order.
+	/// </summary>
+	public void GenerateFielder()
+	{
+		int wk = System.Array.IndexOf(fielderRoles, "Wicket Keeper");
+		int bowl = -1;
+		for (int i = 0; i < fielderNames.Length; i++)
+		{
+			if (i != wk && fielderStyles[i] != "no")
+			{
+				bowl = i;
+			}
+		}
+
+		keeperObj = Instantiate(keeper);
+		keeperObj.name = "Wicket Keeper";
+		if (wk >= 0)
+		{
+			keeperObj.GetComponent<keeperanim>().SetKeeperName(fielderNames[wk]);
+		}
+
+		fielders = new GameObject[positions.Length];
+		int slot = 0;
+		for (int i = 0; i < fielderNames.Length; i++)
+		{
+			if (i == wk || (i != bowl && slot == positions.Length - 1))
+			{
+				continue;
+			}
+			int p = i == bowl ? positions.Length - 1 : slot++;
+			fielders[p] = Instantiate(fielder);
+			fielders[p].name = positions[p];
+			fielders[p].AddComponent<FielderControlScript>();
+			fielders[p].SendMessage("setFielderName", fielderNames[i]);
+			fielders[p].SendMessage("setFielderPos", positions[p]);
+		}
+		fielderPlace();
+
+		if (bowl >= 0)
+		{
+			GameObject.Find("Position").SendMessage("setBowlertype", fielderStyles[bowl]);
+			keeperObj.SendMessage("bowling_type", fielderStyles[bowl]);
+		}
+	}
+
+	public void cutshotrun_field(bool val)
+	{
+		cutshotrun = val;
+	}
+
+	public void ResetAll()
+	{
+		hardreset_play();
+	}
+
+	/// <summary>
+	/// The huddle wears the fielding side's country dress.
+	/// </summary>
+	public void changeFielderDress_umpireentry(GameObject huddle)
+	{
+		foreach (Renderer r in huddle.GetComponentsInChildren<Renderer>())
+		{
+			r.material.name = PlayerPrefs.GetString("oppCountryDress");
+		}
 	}
 }
