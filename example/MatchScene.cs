@@ -39,8 +39,6 @@ public static class MatchScene
 	public static void Build()
 	{
 		MainMenuScene.Kept();
-		GameObject sound = GameObject.Find("Sound_Obj");
-		if (!sound.GetComponent<AudioListener>()) Add<AudioListener>(sound);
 
 		// Cameras and camera rigs
 		GameObject main = Cam("Main Camera", true, false);
