@@ -1798,4 +1798,41 @@ public class CreateGameObject : AllPlayers {
             isStopUpdate = false;
         }
     }
+
+    // What the keeper tells the controller: the extra the umpire signals ("lb", "wd", "nb"), a
+    // no-ball's blocked reset, a run-out called.
+    public string extraCall = string.Empty;
+    public bool isblockReset_noball, isRunoutCalled;
+
+    public void ExtraCall(string val) {
+        extraCall = val;
+    }
+
+    public void blockReset_noball(bool val) {
+        isblockReset_noball = val;
+    }
+
+    public void runoutCalled() {
+        isRunoutCalled = true;
+    }
+
+    public void runoutAnimcall() {
+        show_uiEffects("runout");
+    }
+
+    /// <summary>
+    /// The batsman nearer the wicket the keeper broke is run out.
+    /// </summary>
+    public void runoutSinario(GameObject keeper) {
+        Vector3 k = keeper.transform.position;
+        bool striker = Vector3.Distance(GameObject.Find("striker").transform.position, k) < Vector3.Distance(GameObject.Find("nonstriker").transform.position, k);
+        gameObject.SendMessage("ChangeBatsman", striker ? "striker" : "nonstriker");
+    }
+
+    // The not-out is given: back to the play's camera and on with the game.
+    public void EndOfNotOut() {
+        GameObject.Find("umpireCamera").GetComponent<Camera>().enabled = false;
+        GameObject.Find("Main Camera").GetComponent<Camera>().enabled = true;
+        continuegame();
+    }
 }
