@@ -426,7 +426,7 @@ public class CreateGameObject : AllPlayers {
 
         yield return new WaitForSeconds(1.01f);
 
-        if (PlayerPrefs.GetString("currentresultsetprefab") == "Practice")
+        if (PlayerPrefs.GetString(profile_id + "currentresultsetprefab") == "Practice")
         {
 
             select_tut_obj.SetActive(true);
@@ -466,7 +466,7 @@ public class CreateGameObject : AllPlayers {
 
         PlayerPrefs.SetString("newstype_change", "match");
         PlayerPrefs.SetString("isNewsOn", "y");
-        if (PlayerPrefs.GetString("currentresultsetprefab") == "samplematch")
+        if (PlayerPrefs.GetString(profile_id + "currentresultsetprefab") == "samplematch")
         {
             PlayerPrefs.SetString("isNewsOn", "n");
         }

@@ -4,25 +4,33 @@ public class GameDetails : MonoBehaviour
 {
 	public void GetBatteam(string team)
 	{
+		batTeam = team;
+		AllPlayers squad = gameObject.AddComponent<AllPlayers>();
+		squad.PlayerCurrendTeam_id(team);
+		playerNames = squad.getBatsmanList();
+		playerBathand = squad.getBatsmanHand();
+		playerBowlstyle = squad.getBowlerStyle();
+		Destroy(squad);
 	}
 
 	public void GetBowlteam(string team)
 	{
+		bowlTeam = team;
 	}
 
 	public string[] getPlayerBathand()
 	{
-		return null;
+		return playerBathand;
 	}
 
 	public string[] getPlayerBowlstyle()
 	{
-		return null;
+		return playerBowlstyle;
 	}
 
 	public string[] getPlayerNames()
 	{
-		return null;
+		return playerNames;
 	}
 
 	// The screen the loading screen is to open, kept until it asks.
@@ -36,5 +44,25 @@ public class GameDetails : MonoBehaviour
 	public void GetNextScreen(GameObject loader)
 	{
 		loader.SendMessage("LoadNextScreenName", nextScreen);
+	}
+
+	// The match's sides, the batting side's eleven, and the target to chase (0 when batting first).
+	string batTeam = string.Empty, bowlTeam = string.Empty;
+	string[] playerNames, playerBathand, playerBowlstyle;
+	public int target;
+
+	public void setBattingTeam(GameObject asker)
+	{
+		asker.SendMessage("setBattingTeam", batTeam);
+	}
+
+	public void setBowlingTeam(GameObject asker)
+	{
+		asker.SendMessage("setBowlingTeam", bowlTeam);
+	}
+
+	public void getTarget(GameObject asker)
+	{
+		asker.SendMessage("getTarget", target);
 	}
 }

@@ -145,7 +145,7 @@ public class inapppurchase_and : MonoBehaviour, IStoreListener{
 
         if (string.Equals(args.purchasedProduct.definition.id, "remove_ads", StringComparison.Ordinal)) {
             Debug.Log("added");
-            PlayerPrefs.SetString ("isAdsShow", "n");
+            PlayerPrefs.SetString (PlayerPrefs.GetString ("Profile_id") + "isAdsShow", "n");
         } else if (string.Equals(args.purchasedProduct.definition.id, "stadium_all", StringComparison.Ordinal)) {
             Debug.Log("added");
             PlayerPrefs.SetString ("isstadium_all", "y");
