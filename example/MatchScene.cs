@@ -44,7 +44,7 @@ public static class MatchScene
 		GameObject main = Cam("Main Camera", true, false);
 		main.tag = "MainCamera";
 		main.transform.position = new Vector3(-20f, 6f, 0f);
-		Cam("gamezoomcam");
+		Add<gamezoomcam>(Cam("gamezoomcam"));
 		Cam("umpireCamera", true, false);
 		Cam("miniMapCam");
 		GameObject mover = Make("CameraMover");
@@ -136,6 +136,8 @@ public static class MatchScene
 		// The stumps (Resources "Prefabs/stump") and the wicket-keeping celebration
 		GameObject stump = Prefab("stump");
 		foreach (string s in new[] { "stump_4", "stump_5", "bail_3", "bail_4" }) Make(s, stump).transform.localPosition = new Vector3(11f, 0.5f, 0f);
+		// Stumps and bails at rest until the keeper breaks the wicket
+		foreach (Transform part in stump.transform) { Rigidbody rb = Add<Rigidbody>(part.gameObject); rb.isKinematic = true; rb.useGravity = false; }
 		Engine.AddResource("Prefabs/stump", stump);
 		Engine.AddResource("Prefabs/fielder_sa_wkCele", Prefab("fielder_sa_wkCele"));
 
@@ -245,6 +247,7 @@ public static class MatchScene
 		Add<Renderer>(Make("Fielder_ball_l", go));
 		Make("fieldtimeball", go);
 		Make("mixamorig:RightHandMiddle4", go);
+		Add<bowlrmove>(go); // the bowler's run-up, looked for on "Bowl" only
 		return go;
 	}
 
