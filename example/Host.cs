@@ -77,7 +77,7 @@ public static class Host
 		int n = w.Count;
 		string Rest(int i) => i < n ? line.Substring(at[i]).Trim().Trim('"') : null;
 		GameObject go = null;
-		if (n > 1 && Array.IndexOf(new[] { "click", "type", "anim", "enter", "exit", "move", "down", "drag", "show" }, cmd) >= 0)
+		if (n > 1 && Array.IndexOf(new[] { "click", "type", "anim", "enter", "exit", "move", "push", "down", "drag", "show" }, cmd) >= 0)
 		{
 			go = Lookup(w[1]);
 			if (go == null) { Console.WriteLine("no object " + w[1]); return true; }
@@ -120,6 +120,13 @@ public static class Host
 				break;
 			case "move" when n == 5:
 				go.transform.position = new Vector3(Num(w[2]), Num(w[3]), Num(w[4]));
+				break;
+			case "push" when n == 5:
+				// A hit: the body moves off at this velocity; with no up or down part it rolls along the ground.
+				Rigidbody body = go.GetComponent<Rigidbody>();
+				body.isKinematic = false;
+				body.useGravity = Num(w[3]) != 0f;
+				body.velocity = new Vector3(Num(w[2]), Num(w[3]), Num(w[4]));
 				break;
 			case "mouse" when n == 3:
 				Engine.MousePosition = new Vector3(Num(w[1]), Num(w[2]), 0f);

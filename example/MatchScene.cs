@@ -44,7 +44,8 @@ public static class MatchScene
 		GameObject main = Cam("Main Camera", true, false);
 		main.tag = "MainCamera";
 		main.transform.position = new Vector3(-20f, 6f, 0f);
-		Cam("gamezoomcam");
+		main.transform.LookAt(new Vector3(5f, 0f, 0f));
+		Add<gamezoomcam>(Cam("gamezoomcam"));
 		Cam("umpireCamera", true, false);
 		Cam("miniMapCam");
 		GameObject mover = Make("CameraMover");
@@ -145,6 +146,7 @@ public static class MatchScene
 		foreach (GameObject c in new[] { controller, auto })
 		{
 			Add<UmbireCreation_new_mod>(c).umpire = Character("umpire");
+			Add<umpiresound>(c.GetComponent<UmbireCreation_new_mod>().umpire);
 		}
 		var fielders = Add<FielderCreation>(controller);
 		fielders.fielder = Fielder();
@@ -222,6 +224,7 @@ public static class MatchScene
 		Add<SphereCollider>(ball);
 		Add<Renderer>(ball).enabled = false;
 		Add<ballcontroller>(ball);
+		Add<TrailRenderer>(ball);
 		Object.Instantiate(ball).transform.position = new Vector3(0f, -100f, 0f);
 	}
 
@@ -241,7 +244,7 @@ public static class MatchScene
 	{
 		GameObject go = Character("fielder");
 		go.tag = "Fielder";
-		Add<Renderer>(Make("Fielder_ball", go));
+		Add<Renderer>(Make("Fielder_ball", go)).transform.localPosition = new Vector3(0f, 2f, 0f);
 		Add<Renderer>(Make("Fielder_ball_l", go));
 		Make("fieldtimeball", go);
 		Make("mixamorig:RightHandMiddle4", go);
@@ -254,6 +257,9 @@ public static class MatchScene
 		GameObject go = Character("keeper");
 		Add<keeperanim>(go);
 		Add<Renderer>(Make("KeeperBall", go));
+		swapcollider colliders = Add<swapcollider>(go);
+		colliders.mainCollider = Make("keeper collider", go);
+		colliders.secondcollider = Make("keeper field collider", go, false);
 		Make("forAnimation_keeper", go);
 		Add<keprcolltype>(Make("keeper idle zone", go)).transform.localPosition = new Vector3(0f, 0f, 2f);
 		Add<moveKeepertoball>(Make("keeper move zone", go)).transVal = 1;

@@ -125,4 +125,20 @@ public class BatsmanCreation : MonoBehaviour
 			}
 		}
 	}
+
+	/// <summary>
+	/// How the batsman got out, for the walk-out panel.
+	/// </summary>
+	public void setWicketType(string val)
+	{
+		PlayerPrefs.SetString("myWkttype", val);
+	}
+
+	/// <summary>
+	/// The dismissed batsman walks out.
+	/// </summary>
+	public void ChangeBatsman(string val)
+	{
+		gameObject.SendMessage("LoadCutScene", "walkout");
+	}
 }

@@ -17,12 +17,27 @@ public class FielderCreation : MonoBehaviour
 	GameObject[] fielders = new GameObject[0];
 	GameObject keeperObj;
 
+	/// <summary>
+	/// The fielders a trigger zone names (by their field positions) run to the ball, unless one has it.
+	/// </summary>
 	public void ActivateFielder(string[] fielderNames)
 	{
+		if (isCollectStop)
+		{
+			return;
+		}
+		foreach (string n in fielderNames)
+		{
+			setFielderActive(n, true);
+		}
 	}
 
 	public void DeActivateFielder_Selected(string[] fielderNames)
 	{
+		foreach (string n in fielderNames)
+		{
+			setFielderActive(n, false);
+		}
 	}
 
 	public void fielderBowl(string[] bowlerStyles)
@@ -151,6 +166,8 @@ public class FielderCreation : MonoBehaviour
 	public void ResetAll()
 	{
 		hardreset_play();
+		isCollectStop = false;
+		isFieldActive = false;
 	}
 
 	/// <summary>
@@ -162,5 +179,72 @@ public class FielderCreation : MonoBehaviour
 		{
 			r.material.name = PlayerPrefs.GetString("oppCountryDress");
 		}
+	}
+
+	public bool isCollectStop, isFieldActive;
+	public string collectFielder = string.Empty;
+
+	void setFielderActive(string name, bool val)
+	{
+		GameObject f = GameObject.Find(name);
+		if (f && f.GetComponent<FielderControlScript>())
+		{
+			f.GetComponent<FielderControlScript>().SetFielderActive(val);
+		}
+	}
+
+	public void ActiveField()
+	{
+		isFieldActive = true;
+	}
+
+	/// <summary>
+	/// The fielder who throws (none for the keeper) keeps the ball; the others stop running.
+	/// </summary>
+	public void DeactivateField(string name)
+	{
+		isFieldActive = false;
+		foreach (GameObject f in fielders)
+		{
+			if (f && f.name != name)
+			{
+				setFielderActive(f.name, false);
+			}
+		}
+	}
+
+	/// <summary>
+	/// A catch or a collect: every other fielder stops and watches the ball.
+	/// </summary>
+	public void fielderStopAllActivity(string name)
+	{
+		foreach (GameObject f in fielders)
+		{
+			if (f && f.name != name && f.GetComponent<FielderControlScript>())
+			{
+				f.GetComponent<FielderControlScript>().fielderstopallactivity();
+			}
+		}
+	}
+
+	public void FielderNames_collectBall(string name)
+	{
+		collectFielder = name;
+	}
+
+	/// <summary>
+	/// A fielder who touches the ball while another fields it stands down.
+	/// </summary>
+	public void fielderCollictionChk(GameObject fielderObj)
+	{
+		if (fielderObj.GetComponent<FielderControlScript>().escapeWord == string.Empty)
+		{
+			fielderObj.GetComponent<FielderControlScript>().SetFielderActive(false);
+		}
+	}
+
+	public void stopCollectBall()
+	{
+		isCollectStop = true;
 	}
 }

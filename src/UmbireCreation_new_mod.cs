@@ -35,4 +35,19 @@ public class UmbireCreation_new_mod : MonoBehaviour
 		head.transform.parent = secondUmpire.transform;
 		head.transform.localPosition = new Vector3(0f, 1.7f, 0f);
 	}
+
+	public string umpireAnim = string.Empty;
+
+	/// <summary>
+	/// The main umpire's next signal (out, no-ball, wide, leg byes, not out), played by callumpireAnim.
+	/// </summary>
+	public void storeUmpireAnim(string val)
+	{
+		umpireAnim = val;
+	}
+
+	public void callumpireAnim()
+	{
+		mainUmpire.GetComponent<Animator>().Play(umpireAnim);
+	}
 }

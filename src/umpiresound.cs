@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The main umpire's sound: once a fielder throws the ball in, it plays the fielding sound.
 /// </summary>
-public class mainUmpire : MonoBehaviour
+public class umpiresound : MonoBehaviour
 {
 	public bool isFielderSound;
 
