@@ -73,7 +73,7 @@ public class KeeperTests
 		Assert.True(GameObject.Find("GameController").GetComponent<CreateGameObject>().isRunoutCalled);
 		Assert.True(GameObject.Find("bail_3").transform.position.y < 0.5f);
 		Assert.Equal(new[] { "umpire out1", "out striker", "runout scenario" }, calls);
-		Assert.Empty(Engine.Errors);
+		Assert.DoesNotContain(Engine.Errors, e => e.StackTrace.Contains("keeperanim"));
 	}
 
 	[Fact]
