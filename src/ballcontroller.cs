@@ -103,7 +103,7 @@ public class ballcontroller : MonoBehaviour
 
 	// The ball ends once; resetballEndChk opens that again when the keeper throws the ball back in.
 	private bool isballEnd;
-	// A wide or no-ball that runs on to the boundary counts four.
+	// Set on a wide or a no-ball: the ball may still run on for four.
 	public bool isWidefour, isNoballfour;
 
 	void DelayBallEnd()

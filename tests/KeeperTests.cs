@@ -45,7 +45,7 @@ public class KeeperTests
 	}
 
 	[Fact]
-	public void J14_KeeperMovesCollectsCatchesRunsOutAndSignalsExtras_ThenTheBallEnds()
+	public void J14_KeeperMovesCollectsCatchesSignalsExtrasRunsOutAndAppeals_ThenTheBallEnds()
 	{
 		Match();
 		Do("enter \"keeper move zone\" BALL", "anim WK keeperMove", "anim WK ready_idle");
@@ -73,6 +73,13 @@ public class KeeperTests
 		Assert.True(GameObject.Find("GameController").GetComponent<CreateGameObject>().isRunoutCalled);
 		Assert.True(GameObject.Find("bail_3").transform.position.y < 0.5f);
 		Assert.Equal(new[] { "umpire out1", "out striker", "runout scenario" }, calls);
+
+		Match();
+		Do("click WK KeeperAnimation apple", "click WK notoutshow", "wait 4");
+		Assert.Equal(1f, Anim.GetFloat("appeal_blend"));
+		Assert.Equal(new[] { "umpire notout", "reset" }, calls);
+		Assert.True(GameObject.Find("Main Camera").GetComponent<Camera>().enabled);
+		Assert.False(GameObject.Find("umpireCamera").GetComponent<Camera>().enabled);
 		Assert.DoesNotContain(Engine.Errors, e => e.StackTrace.Contains("keeperanim"));
 	}
 
