@@ -126,7 +126,7 @@ public class FieldingTests
 	}
 
 	[Fact]
-	public void Zones_RecordAtMost499_NeverBowlOutsideTheBowlersSide_AndAnEmptyZoneAsksItsNeighboursOnce()
+	public void Zones_RecordAtMost499_NeverBowlOutsideTheBowlersSide_AnEmptyZoneAsksItsNeighbours_LeavingTheBatsmansZoneStandsItsFieldersDown()
 	{
 		Match();
 		for (int i = 0; i < 499; i++)
@@ -140,6 +140,10 @@ public class FieldingTests
 		Run("enter bowlerside Bowl", "enter bowlerside cover", "move Spheres(Clone) 40 0.3 40", "enter batsmanside Spheres(Clone)");
 		Assert.True(Of<FielderControlScript>("cover").fielderStatus);
 		Assert.True(Of<FielderControlScript>("Bowl").fielderStatus);
+		Run("enter batsmanside point", "enter batsmanside Spheres(Clone)");
+		Assert.True(Of<FielderControlScript>("point").fielderStatus);
+		Run("exit batsmanside Spheres(Clone)");
+		Assert.False(Of<FielderControlScript>("point").fielderStatus);
 	}
 
 	[Fact]
