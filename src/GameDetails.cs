@@ -5,12 +5,6 @@ public class GameDetails : MonoBehaviour
 	public void GetBatteam(string team)
 	{
 		batTeam = team;
-		AllPlayers squad = gameObject.AddComponent<AllPlayers>();
-		squad.PlayerCurrendTeam_id(team);
-		playerNames = squad.getBatsmanList();
-		playerBathand = squad.getBatsmanHand();
-		playerBowlstyle = squad.getBowlerStyle();
-		Destroy(squad);
 	}
 
 	public void GetBowlteam(string team)
@@ -20,17 +14,17 @@ public class GameDetails : MonoBehaviour
 
 	public string[] getPlayerBathand()
 	{
-		return playerBathand;
+		return eleven().getBatsmanHand();
 	}
 
 	public string[] getPlayerBowlstyle()
 	{
-		return playerBowlstyle;
+		return eleven().getBowlerStyle();
 	}
 
 	public string[] getPlayerNames()
 	{
-		return playerNames;
+		return eleven().getBatsmanList();
 	}
 
 	// The screen the loading screen is to open, kept until it asks.
@@ -46,10 +40,22 @@ public class GameDetails : MonoBehaviour
 		loader.SendMessage("LoadNextScreenName", nextScreen);
 	}
 
-	// The match's sides, the batting side's eleven, and the target to chase (0 when batting first).
+	// The match's sides and the target to chase (0 when batting first).
 	string batTeam = string.Empty, bowlTeam = string.Empty;
-	string[] playerNames, playerBathand, playerBowlstyle;
 	public int target;
+	AllPlayers squad;
+
+	// The batting side's eleven, loaded when first asked for.
+	AllPlayers eleven()
+	{
+		if (!squad)
+		{
+			squad = gameObject.AddComponent<AllPlayers>();
+			squad.PlayerCurrendTeam_id(batTeam);
+			squad.getBatsmanList();
+		}
+		return squad;
+	}
 
 	public void setBattingTeam(GameObject asker)
 	{
