@@ -34,8 +34,10 @@ public class FieldingTests
 		Assert.Equal(0.22f, Of<MovementControl>("striker").movePoint, 3);
 		Assert.Equal("right", Of<RunController>("Stick").batsmanType);
 		Assert.Contains(Of<RunController>("Stick").bowlDirection, "cover cut ondrive flick pull hook stright square");
-		Run("click Position SetBatsmenType left", "click Position randomPos");
+		Run("click Position SetBatsmenType left", "click Position randomPos", "click Position GetBatsmenType Spheres(Clone)");
 		Assert.Equal(-0.22f, At("Position").z, 3);
+		ballcontroller ball = Of<ballcontroller>("Spheres(Clone)");
+		Assert.Equal(("left", 7.55f, -0.22f), (ball.batsmanType, ball.bounceVal, ball.swingVal));
 
 		Run("pref IsBowlingmode yes", "click Position Resetall");
 		Assert.Equal(5f, At("Position").x, 3);
