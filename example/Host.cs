@@ -17,6 +17,8 @@ public static class Host
 	public static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action>
 	{
 		["MainMenu"] = MainMenuScene.Build,
+		["NewCareer"] = NewCareerScene.Build,
+		["loadingscreen"] = LoadingScreenScene.Build,
 	};
 
 	/// <summary>Loads the scene through SceneManager and runs a frame, so that its scripts' Start has run.</summary>
@@ -144,6 +146,9 @@ public static class Host
 				break;
 			case "dialog" when n == 2:
 				if (!AndroidDialog.AnswerLast((AndroidDialogResult)Enum.Parse(typeof(AndroidDialogResult), w[1], true))) Console.WriteLine("no dialog open");
+				break;
+			case "load" when n == 2:
+				SceneManager.LoadScene(w[1]);
 				break;
 			default:
 				Console.WriteLine("unknown command: " + line);

@@ -155,7 +155,7 @@ public class LoadNextScreen : LoadingChanger
 			if (PlayerPrefs.GetString ("QuickplayStadium") != string.Empty) {
 				val = PlayerPrefs.GetString ("QuickplayStadium");
 			}
-			PlayerPrefs.SetString ("typeofground", val);
+			PlayerPrefs.SetString (profile_id + "typeofground", val);
 		}	
 		// Quality is fixed at level 2 for a new career; otherwise it follows system memory in MB:
 		// under 700 gives 0, under 1500 gives 1, else 2.
