@@ -251,6 +251,7 @@ public class LoadNextScreen : LoadingChanger
 			GameObject.Find ("Sound_Obj").SendMessage ("DisorEnableamibancevioce", true);
 			GameObject.Find ("Sound_Obj").SendMessage ("changeMusic",string.Empty);				
 		}
+		isHowtoplayVisible = false;
 		Time.timeScale = 1;
 		async.allowSceneActivation = true;
 		Destroy (root);
