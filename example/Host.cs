@@ -19,6 +19,7 @@ public static class Host
 		["MainMenu"] = MainMenuScene.Build,
 		["NewCareer"] = NewCareerScene.Build,
 		["loadingscreen"] = LoadingScreenScene.Build,
+		["Practice"] = PracticeScene.Build,
 	};
 
 	/// <summary>Loads the scene through SceneManager and runs a frame, so that its scripts' Start has run.</summary>

@@ -46,7 +46,7 @@ public class PracticsControl : MonoBehaviour
             overCount.text=ballCount/6+"."+ballCount%6;
         // Batting anim
         batsman.GetComponent<Animator>().runtimeAnimatorController =  bowl_anim;
-        if(PlayerPrefs.GetString("player_batting_style").ToLower()=="right"){
+        if(PlayerPrefs.GetString(PlayerPrefs.GetString("Profile_id")+"player_batting_style").ToLower()=="right"){
             batsman.GetComponent<Animator>().runtimeAnimatorController = bat_anim;
                 batsman.transform.position=new Vector3(16.16f,0,0);
             batsman.transform.LookAt(new Vector3(0,0,0));
@@ -71,7 +71,7 @@ public class PracticsControl : MonoBehaviour
                 bowler.GetComponent<Animator>().runtimeAnimatorController = bowl_anim;
                 bowler.AddComponent<bowler>();
                 bowler.SendMessage("Reset");
-                if(PlayerPrefs.GetString("player_batting_style").ToLower()=="right"){
+                if(PlayerPrefs.GetString(PlayerPrefs.GetString("Profile_id")+"player_batting_style").ToLower()=="right"){
                     // The z side of the bowler follows the batsman's hand: +1 for right-handers,
                     // -1 for left-handers.
                     bowler.transform.position = new Vector3(-28.86f, 0,1);
@@ -86,7 +86,7 @@ public class PracticsControl : MonoBehaviour
                
                 bowler.GetComponent<Animator>().runtimeAnimatorController = bowl_anim_spin;
                 bowler.AddComponent<bowler_spin>();
-                if(PlayerPrefs.GetString("player_batting_style").ToLower()=="right"){
+                if(PlayerPrefs.GetString(PlayerPrefs.GetString("Profile_id")+"player_batting_style").ToLower()=="right"){
                     bowler.transform.position = new Vector3(-12.86f, 0,1);
                 }
                 else{
@@ -111,14 +111,14 @@ public class PracticsControl : MonoBehaviour
         //Join Stick
         start_btn.SetActive(true);
         joystick.GetComponent<practiceJoystick>().Enable();
-        joystick.GetComponent<practiceJoystick>().batsmantype=PlayerPrefs.GetString("player_batting_style").ToLower();
+        joystick.GetComponent<practiceJoystick>().batsmantype=PlayerPrefs.GetString(PlayerPrefs.GetString("Profile_id")+"player_batting_style").ToLower();
         joystick.SetActive(false);
         // The upper bound of Random.Range(int,int) is excluded, so the last randompos entry is
         // never chosen.
         ball_pointer_pos.transform.position = randompos[Random.Range(0,randompos.Length-1)];
         Vector3 ball_pos_ = ball_pointer_pos.transform.position;
          // For left-handers the target is mirrored across z = 0.
-         if(PlayerPrefs.GetString("player_batting_style").ToLower()=="left"){
+         if(PlayerPrefs.GetString(PlayerPrefs.GetString("Profile_id")+"player_batting_style").ToLower()=="left"){
             ball_pointer_pos.transform.position = new Vector3(ball_pos_.x,ball_pos_.y,ball_pos_.z*-1);
         }
 
@@ -165,6 +165,7 @@ public class PracticsControl : MonoBehaviour
         batsman.GetComponent<practiceBatting>().resetbat();
         Destroy(batsman.GetComponent<practiceBatting>());
         Destroy(bowler.GetComponent<bowler>());
+        Destroy(bowler.GetComponent<bowler_spin>());
         Destroy(wicketkeeper.GetComponent<practiceKeeper>());
         Destroy(ball.GetComponent<practiceball>());
         ResetSceene();
