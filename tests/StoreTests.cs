@@ -7,8 +7,11 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
 
-public class StoreTests
+public class StoreTests : System.IDisposable
 {
+	static readonly IWebProxy internet = HttpClient.DefaultProxy;
+	public void Dispose() => HttpClient.DefaultProxy = internet;
+
 	static bool Shown(string name) => Host.Lookup(name).activeSelf;
 
 	// The connection check's request goes through a local proxy: one that answers every request, or a closed port.
