@@ -145,13 +145,13 @@ public class wagonwheelStorage : MonoBehaviour
          
          // A sample match shows the team name and total; other modes show the player's runs with
          // balls faced in brackets.
-         if(PlayerPrefs.GetString("currentresultsetprefab")=="samplematch"){
+         if(PlayerPrefs.GetString(PlayerPrefs.GetString("Profile_id")+"currentresultsetprefab")=="samplematch"){
 
               Wagon_Desc.text=PlayerPrefs.GetString("myTeam")+"                                            "+total_run.text;
 
          }
          else{
-              Wagon_Desc.text =PlayerPrefs.GetString("player_Name")+"                               "+ PlayerPrefs.GetInt("playercurrentrun")+"("+ PlayerPrefs.GetInt("playercurrentballfaced") +")";
+              Wagon_Desc.text =PlayerPrefs.GetString(PlayerPrefs.GetString("Profile_id")+"player_Name")+"                               "+ PlayerPrefs.GetInt(PlayerPrefs.GetString("Profile_id")+"playercurrentrun")+"("+ PlayerPrefs.GetInt(PlayerPrefs.GetString("Profile_id")+"playercurrentballfaced") +")";
          }
 
                              _parent.SetActive(true);
