@@ -47,8 +47,15 @@ public class BatsmanCreation : MonoBehaviour
 		Destroy(nonstriker);
 	}
 
+	/// <summary>
+	/// When the single-delivery HawkEye is over, the batsmen it moved out of view go back to their places.
+	/// </summary>
 	public void singleHawkShow(bool show)
 	{
+		if (!show)
+		{
+			preResetBatsman();
+		}
 	}
 
 	/// <summary>
