@@ -158,7 +158,7 @@ public static class MatchScene
 		hawk.switch_btn = Make("switch_btn", canvas, false);
 		hawk.ball_show = Prefab("ball_show");
 		hawk.mat_line = new Material();
-		hawk.hackColors = new[] { Color.red, Color.blue };
+		hawk.hackColors = new[] { Color.red, Color.blue, Color.green, Color.yellow, Color.white, Color.black, Color.gray, new Color(1f, 0f, 1f) };
 		wagonwheelStorage wagon = Add<wagonwheelStorage>(controller);
 		wagon._parent = Make("WagonWheel", null, false);
 		wagon.wagonCam = wagonCam; wagon.wagonCam_dub = wagonDub; wagon.info = hawk.info;
