@@ -163,4 +163,24 @@ public class FielderCreation : MonoBehaviour
 			r.material.name = PlayerPrefs.GetString("oppCountryDress");
 		}
 	}
+
+	/// <summary>
+	/// After the over-end HawkEye or wagon wheel the players come back: the fielders and the keeper shown
+	/// again, and the field and the batsmen at their places.
+	/// </summary>
+	public void reloadplayers_overEnd()
+	{
+		foreach (GameObject f in fielders)
+		{
+			if (f)
+			{
+				f.SetActive(true);
+			}
+		}
+		if (keeperObj)
+		{
+			keeperObj.SetActive(true);
+		}
+		hardreset_play();
+	}
 }

@@ -87,6 +87,7 @@ public class HawkEyeTests
 		Engine.Run(4f);
 		Assert.False(GameObject.Find("Wagon_detail") || GameObject.Find("WagonWheel"));
 		Assert.True(GameObject.Find("info"));
+		Assert.Equal(new Vector3(10.5f, 0f, 0.4f), GameObject.Find("striker").transform.position);
 	}
 
 	[Fact]
