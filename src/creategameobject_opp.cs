@@ -108,7 +108,7 @@ public class creategameobject_opp : MonoBehaviour {
 				if (PlayerPrefs.GetString(profile_id+"currentresultsetprefab") != "samplematch") {
 					// On a first match the tutorial popup and batsman entry take the place of the
 					// walk-in panel.
-					if (PlayerPrefs.GetString ("isfirstmatch") == "y") {
+					if (PlayerPrefs.GetString (profile_id+"isfirstmatch") == "y") {
 						batsmanentryprefab = null;
 						scorle_match_tut (PlayerPrefs.GetString (profile_id + "tutname") + " get ready its your turn to go into bat, I am sure you are going to rock it. Time to find out");
 						gameObject.SendMessage ("Show_batsmanEntry");
@@ -199,7 +199,7 @@ public class creategameobject_opp : MonoBehaviour {
 	}
 	public void scorle_match_tut(string val){
 		if (PlayerPrefs.GetString (profile_id + "currentresultsetprefab") != "samplematch") {
-			if (PlayerPrefs.GetString ("isfirstmatch") == "y") {
+			if (PlayerPrefs.GetString (profile_id+"isfirstmatch") == "y") {
 				popup_player_info.text = val;
 				popup_player_box.SendMessage ("Start_popup");
 			}
@@ -263,7 +263,7 @@ public class creategameobject_opp : MonoBehaviour {
 			// are created, so no skip button is left pointing at nothing.
 			try{
 				if (isFirstEntry) {
-					PlayerPrefs.SetString ("isFirstEntry", "y");
+					PlayerPrefs.SetString (profile_id+"isFirstEntry", "y");
 					isFirstEntry = false;
 				}
 				hide_all_scroll();

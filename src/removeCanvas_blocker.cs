@@ -6,7 +6,9 @@ public class removeCanvas_blocker : MonoBehaviour
 	{
 	}
 
+	// The blocker's canvas catches every touch while enabled: this lets the touches through again.
 	public void removeCanvas()
 	{
+		GetComponent<Canvas>().enabled = false;
 	}
 }

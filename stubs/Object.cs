@@ -79,6 +79,9 @@ namespace UnityEngine
 			return null;
 		}
 
+		/// <summary>The active objects in the world with this tag.</summary>
+		public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.all.FindAll(g => g.tag == tag && g.Live_).ToArray();
+
 		public void SetActive(bool value)
 		{
 			Live();
