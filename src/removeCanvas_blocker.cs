@@ -1,14 +1,25 @@
 using UnityEngine;
+using System.Collections;
 
 public class removeCanvas_blocker : MonoBehaviour
 {
+	// The blocker canvas lies over every button for two seconds.
 	public void blockAll_fewSec()
 	{
+		gameObject.GetComponent<Canvas>().enabled = true;
+		gameObject.SendMessage("unblock");
+	}
+
+	IEnumerator unblock()
+	{
+		yield return new WaitForSeconds(2f);
+		removeCanvas();
 	}
 
 	// The blocker's canvas catches every touch while enabled: this lets the touches through again.
 	public void removeCanvas()
 	{
 		GetComponent<Canvas>().enabled = false;
+		gameObject.GetComponent<Canvas>().enabled = false;
 	}
 }
