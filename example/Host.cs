@@ -230,6 +230,8 @@ public static class Host
 		Console.WriteLine("  components: " + string.Join(", ", names));
 		foreach (Text t in go.GetComponentsInChildren<Text>(true))
 			Console.WriteLine("  text" + (t.gameObject == go ? "" : " " + t.name) + ": " + t.text);
+		foreach (Image i in go.GetComponentsInChildren<Image>(true))
+			if (i.sprite != null) Console.WriteLine("  image" + (i.gameObject == go ? "" : " " + i.name) + ": " + i.sprite.name);
 		foreach (Component c in go.GetComponents<Component>())
 			for (Type t = c.GetType(); t.Assembly != typeof(Engine).Assembly; t = t.BaseType)
 			{

@@ -214,6 +214,7 @@ public static class MatchScene
 		opp.overendprefab = game.overendprefab; opp.bowlerwarmup = game.bowlerwarmup; opp.partnershipPrefab = game.partnershipPrefab;
 		opp.logoprefab_freez = game.logoprefab_freez;
 		opp.skipoverui = Make("skipoverui", canvas, false);
+		DetailPanels.Fill(game, opp);
 		foreach (GameObject f in new[] { bowlerside.gameObject, batsmanside.gameObject }) f.GetComponent<fielderActivater>().controller = controller;
 
 		// The match ball, not yet bowled: out of play, hidden, held

@@ -125,4 +125,29 @@ public class BatsmanCreation : MonoBehaviour
 			}
 		}
 	}
+
+	public bool stopWalkout;
+
+	// The batsman has walked in: both stand at their ends.
+	public void unloadWalkScriptToBatsman()
+	{
+		preResetBatsman();
+	}
+
+	// The first-match tutorial took the entry's place: he has walked in.
+	public void endreyShownSuccess()
+	{
+		unloadWalkScriptToBatsman();
+	}
+
+	public void stopsimlatewalkout(bool val)
+	{
+		stopWalkout = val;
+	}
+
+	// The walk-out panel shows how the batsman was out.
+	public void setWicketType(string val)
+	{
+		PlayerPrefs.SetString("myWkttype", val);
+	}
 }

@@ -44,4 +44,9 @@ public class Batsmancontrol_opp : MonoBehaviour
 			GameObject.Find("striker").GetComponent<Animator>().Play("idle");
 		}
 	}
+
+	public void setWicketType(string val)
+	{
+		PlayerPrefs.SetString("myWkttype", val);
+	}
 }

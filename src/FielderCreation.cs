@@ -72,13 +72,21 @@ public class FielderCreation : MonoBehaviour
 		fielders = new GameObject[0];
 	}
 
+	// The fielders stop running their script while a cutscene plays.
 	public void RemoveFielderScript()
 	{
+		foreach (GameObject f in fielders)
+		{
+			if (f)
+			{
+				Destroy(f.GetComponent<FielderControlScript>());
+			}
+		}
 	}
 
 	public GameObject[] setAllFielders()
 	{
-		return null;
+		return fielders;
 	}
 
 	public void setAllRounderStats(string[] allrounders)
@@ -93,7 +101,7 @@ public class FielderCreation : MonoBehaviour
 
 	public GameObject setKeeper_cutscene()
 	{
-		return null;
+		return keeperObj;
 	}
 
 	/// <summary>
@@ -161,6 +169,44 @@ public class FielderCreation : MonoBehaviour
 		foreach (Renderer r in huddle.GetComponentsInChildren<Renderer>())
 		{
 			r.material.name = PlayerPrefs.GetString("oppCountryDress");
+		}
+	}
+
+	public void hideAllFielders()
+	{
+		foreach (GameObject f in fielders)
+		{
+			if (f)
+			{
+				f.SetActive(false);
+			}
+		}
+		if (keeperObj)
+		{
+			keeperObj.SetActive(false);
+		}
+	}
+
+	/// <summary>
+	/// The bowler's scroll: the fielding side, and its bowler's name and style (the bowler is picked as
+	/// in GenerateFielder).
+	/// </summary>
+	public void setDetailtobowlscroll(GameObject val)
+	{
+		int wk = System.Array.IndexOf(fielderRoles, "Wicket Keeper");
+		int bowl = -1;
+		for (int i = 0; i < fielderNames.Length; i++)
+		{
+			if (i != wk && fielderStyles[i] != "no")
+			{
+				bowl = i;
+			}
+		}
+		val.transform.Find("team").GetComponent<UnityEngine.UI.Text>().text = PlayerPrefs.GetString("myOpp");
+		if (bowl >= 0)
+		{
+			val.transform.Find("bowler").GetComponent<UnityEngine.UI.Text>().text = fielderNames[bowl];
+			val.transform.Find("style").GetComponent<UnityEngine.UI.Text>().text = fielderStyles[bowl];
 		}
 	}
 }

@@ -7,6 +7,7 @@ public class UmbireCreation_new_mod : MonoBehaviour
 
 	public void isStopUmbireUpdate(bool stop)
 	{
+		isStopUpdate = stop;
 	}
 
 	public void removeAllChar()
@@ -15,8 +16,16 @@ public class UmbireCreation_new_mod : MonoBehaviour
 		Destroy(secondUmpire);
 	}
 
+	// A cutscene starts: the umpires go back to standing idle.
 	public void umbireAnimStart()
 	{
+		foreach (GameObject u in new GameObject[] { mainUmpire, secondUmpire })
+		{
+			if (u)
+			{
+				u.GetComponent<Animator>().Play("idle");
+			}
+		}
 	}
 
 	/// <summary>
@@ -35,4 +44,6 @@ public class UmbireCreation_new_mod : MonoBehaviour
 		head.transform.parent = secondUmpire.transform;
 		head.transform.localPosition = new Vector3(0f, 1.7f, 0f);
 	}
+
+	public bool isStopUpdate;
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 /// <summary>
 /// A cutscene played from a prefab (the umpire entry): when it has run its length it calls the
@@ -23,5 +24,26 @@ public class cutsceneControl : MonoBehaviour
 			returnName = string.Empty;
 			Destroy(gameObject);
 		}
+	}
+
+	GameObject skip_btn;
+
+	// A cutscene that can be skipped: at the end of its length it ends as the skip button would end it.
+	IEnumerator skipbtn(GameObject val)
+	{
+		skip_btn = val;
+		while (length > 0)
+		{
+			yield return null;
+		}
+		skip_btn.SendMessage("skipAnim");
+	}
+
+	// Skipped: the cutscene goes with its button, and the controller's cutscene state ends.
+	public void skipAnimation()
+	{
+		skip_btn.SetActive(false);
+		GameObject.Find(PlayerPrefs.GetString("currentControl")).SendMessage("cutsceneRuneState", false);
+		Destroy(gameObject);
 	}
 }

@@ -16,10 +16,8 @@ public class removeCanvas_blocker : MonoBehaviour
 		removeCanvas();
 	}
 
-	// The blocker's canvas catches every touch while enabled: this lets the touches through again.
 	public void removeCanvas()
 	{
-		GetComponent<Canvas>().enabled = false;
 		gameObject.GetComponent<Canvas>().enabled = false;
 	}
 }

@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class walkoutForIngameChar : MonoBehaviour
 {
-	public GameObject[] fielders;
+	public GameObject[] fielders = new GameObject[0];
 	public GameObject keeper;
 	public GameObject batsman;
 
@@ -29,5 +29,21 @@ public class walkoutForIngameChar : MonoBehaviour
 	public void setKeeper(GameObject val)
 	{
 		keeper = val;
+	}
+
+	// When the cutscene goes, the fielders and the keeper it was handed are back on the field.
+	void OnDisable()
+	{
+		foreach (GameObject f in fielders)
+		{
+			if (f)
+			{
+				f.SetActive(true);
+			}
+		}
+		if (keeper)
+		{
+			keeper.SetActive(true);
+		}
 	}
 }
