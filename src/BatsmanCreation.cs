@@ -47,8 +47,15 @@ public class BatsmanCreation : MonoBehaviour
 		Destroy(nonstriker);
 	}
 
+	/// <summary>
+	/// When the single-delivery HawkEye is over, the batsmen it moved out of view go back to their places.
+	/// </summary>
 	public void singleHawkShow(bool show)
 	{
+		if (!show)
+		{
+			preResetBatsman();
+		}
 	}
 
 	/// <summary>
@@ -124,5 +131,30 @@ public class BatsmanCreation : MonoBehaviour
 				Destroy(b.GetComponent<MovementControl>());
 			}
 		}
+	}
+
+	public bool stopWalkout;
+
+	// The batsman has walked in: both stand at their ends.
+	public void unloadWalkScriptToBatsman()
+	{
+		preResetBatsman();
+	}
+
+	// The first-match tutorial took the entry's place: he has walked in.
+	public void endreyShownSuccess()
+	{
+		unloadWalkScriptToBatsman();
+	}
+
+	public void stopsimlatewalkout(bool val)
+	{
+		stopWalkout = val;
+	}
+
+	// The walk-out panel shows how the batsman was out.
+	public void setWicketType(string val)
+	{
+		PlayerPrefs.SetString("myWkttype", val);
 	}
 }
