@@ -43,7 +43,7 @@ public class CareerFormTests
 	[Fact]
 	public void PlaygameLoadsTheStadiumAfter22SecondsAndWaitsPausedBehindHowToPlay()
 	{
-		LoadingScreen("playgame", "QuickplayStadium", "perth");
+		LoadingScreen("playgame", "QuickplayStadium", "perth", "myTeam", "India", "myOpp", "Australia", "playerCurrendStand_for_team", "country");
 		Assert.NotEqual("", GameObject.Find("desc").GetComponent<Text>().text);
 		Assert.NotNull(GameObject.Find("sachinImg").GetComponent<Image>().sprite);
 		Run("wait 21.5");
@@ -58,6 +58,7 @@ public class CareerFormTests
 		Assert.Equal(1f, Time.timeScale);
 		Assert.Null(Host.Lookup("loading_root"));
 		Assert.Equal("", GameObject.Find("Sound_Obj").GetComponent<Sound_Play>().music);
+		Assert.Empty(Engine.Errors);
 	}
 
 	[Theory]
