@@ -47,8 +47,15 @@ public class BatsmanCreation : MonoBehaviour
 		Destroy(nonstriker);
 	}
 
+	/// <summary>
+	/// When the single-delivery HawkEye is over, the batsmen it moved out of view go back to their places.
+	/// </summary>
 	public void singleHawkShow(bool show)
 	{
+		if (!show)
+		{
+			preResetBatsman();
+		}
 	}
 
 	/// <summary>
@@ -126,9 +133,26 @@ public class BatsmanCreation : MonoBehaviour
 		}
 	}
 
-	/// <summary>
-	/// How the batsman got out, for the walk-out panel.
-	/// </summary>
+	public bool stopWalkout;
+
+	// The batsman has walked in: both stand at their ends.
+	public void unloadWalkScriptToBatsman()
+	{
+		preResetBatsman();
+	}
+
+	// The first-match tutorial took the entry's place: he has walked in.
+	public void endreyShownSuccess()
+	{
+		unloadWalkScriptToBatsman();
+	}
+
+	public void stopsimlatewalkout(bool val)
+	{
+		stopWalkout = val;
+	}
+
+	// The walk-out panel shows how the batsman was out.
 	public void setWicketType(string val)
 	{
 		PlayerPrefs.SetString("myWkttype", val);

@@ -7,6 +7,7 @@ public class UmbireCreation_new_mod : MonoBehaviour
 
 	public void isStopUmbireUpdate(bool stop)
 	{
+		isStopUpdate = stop;
 	}
 
 	public void removeAllChar()
@@ -15,8 +16,16 @@ public class UmbireCreation_new_mod : MonoBehaviour
 		Destroy(secondUmpire);
 	}
 
+	// A cutscene starts: the umpires go back to standing idle.
 	public void umbireAnimStart()
 	{
+		foreach (GameObject u in new GameObject[] { mainUmpire, secondUmpire })
+		{
+			if (u)
+			{
+				u.GetComponent<Animator>().Play("idle");
+			}
+		}
 	}
 
 	/// <summary>
@@ -50,4 +59,6 @@ public class UmbireCreation_new_mod : MonoBehaviour
 	{
 		mainUmpire.GetComponent<Animator>().Play(umpireAnim);
 	}
+
+	public bool isStopUpdate;
 }

@@ -149,13 +149,15 @@ public class FieldingTests
 	}
 
 	[Fact]
-	public void Catch_ToldToTheControllerWithCelebration_UnlessTheBallLandedOutsideThePitchFirst()
+	public void Catch_ToldToTheControllerAndTheBatsmanWalksOut_UnlessTheBallLandedOutsideThePitchFirst()
 	{
 		Match();
 		Run("enter batsmanside point", "move Spheres(Clone) 10.5 1 0.4", "enter batsmanside Spheres(Clone)", "move Spheres(Clone) 9 2 18",
-			"enter point Spheres(Clone)", "anim point catch_normal 0.2", "wait 0.5");
+			"enter point Spheres(Clone)", "anim point catch_normal 0.2", "wait 0.2");
 		Assert.Equal("continueChear", Of<FielderControlScript>("point").fielder_State);
 		Assert.Equal("catch", PlayerPrefs.GetString("myWkttype"));
+		Run("wait 0.3");
+		Assert.NotNull(GameObject.Find("batsman_out(Clone)"));
 
 		Match();
 		Run("enter batsmanside point", "move Spheres(Clone) 9 -0.1 18", "wait 0.1", "move Spheres(Clone) 9 2 18", "enter batsmanside Spheres(Clone)",
