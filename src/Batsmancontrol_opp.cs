@@ -49,4 +49,9 @@ public class Batsmancontrol_opp : MonoBehaviour
 	{
 		PlayerPrefs.SetString("myWkttype", val);
 	}
+
+	public void endreyShownSuccess()
+	{
+		unloadWalkScriptToBatsman();
+	}
 }

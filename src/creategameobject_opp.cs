@@ -710,4 +710,10 @@ public class creategameobject_opp : MonoBehaviour {
 			sideChange_btn.SetActive (val);
 		}
 	}
+
+	// The first-match tutorial takes the entry's place: two seconds later the entry counts as shown.
+	IEnumerator Show_batsmanEntry(){
+		yield return new WaitForSeconds (2);
+		gameObject.SendMessage ("endreyShownSuccess");
+	}
 }

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// The panel shown with the 50 and 100 celebrations: the player's runs and balls faced so far.
-/// The controller hands it the skip button of the celebration.
+/// The controller hands it the skip button of the celebration: the panel closes with it.
 /// </summary>
 public class fiftyandhundredscroll : MonoBehaviour
 {
@@ -16,5 +16,13 @@ public class fiftyandhundredscroll : MonoBehaviour
 		playername.text = PlayerPrefs.GetString (profile_id+"player_Name");
 		total_run.text = PlayerPrefs.GetInt (profile_id+"playercurrentrun")+string.Empty;
 		ballfaced.text = "Ball Faced : "+PlayerPrefs.GetInt (profile_id+"playercurrentballfaced");
+	}
+
+	void Update()
+	{
+		if (skip_Btn && !skip_Btn.activeSelf)
+		{
+			gameObject.SetActive(false);
+		}
 	}
 }
