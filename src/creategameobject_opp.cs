@@ -263,7 +263,7 @@ public class creategameobject_opp : MonoBehaviour {
 			// are created, so no skip button is left pointing at nothing.
 			try{
 				if (isFirstEntry) {
-					PlayerPrefs.SetString (profile_id+"isFirstEntry", "y");
+					PlayerPrefs.SetString ("isFirstEntry", "y");
 					isFirstEntry = false;
 				}
 				hide_all_scroll();

@@ -89,4 +89,15 @@ public class OpponentInningsTests
 		opp.stadiumRotateOnCutScene();
 		Assert.Equal(180f, Y());
 	}
+
+	[Fact]
+	public void TheFirstMatchTutorialReadsTheProfilesSetting()
+	{
+		Engine.Reset();
+		PlayerPrefs.SetString("Profile_id", "p1");
+		PlayerPrefs.SetString("p1isfirstmatch", "y");
+		Host.Start("general");
+		Opp().show_Scroll_detail("walk_in");
+		Assert.StartsWith(" get ready", Host.Lookup("popup_player_info").GetComponent<Text>().text);
+	}
 }
