@@ -16,6 +16,7 @@ public partial class AllPlayers : AllTeam
         // The name is stored before any lookup, so current_team_name changes even when no case
         // below matches the name.
         current_team_name = name;
+        profile_id_allPlayer = PlayerPrefs.GetString("Profile_id");
         int ind;
         // In this switch and the "ipl" and "div" switches there is no default. An index with no
         // case leaves every field holding the previous team's values.
@@ -351,9 +352,7 @@ public partial class AllPlayers : AllTeam
         }
         else if ((PlayerPrefs.GetString("playerCurrendStand_for_team") == "div"))
         {
-            // This check reads the unprefixed "player_Country" key. The colour lookup below and
-            // the "state" branch read the key prefixed with profile_id_allPlayer.
-            if ((PlayerPrefs.GetString("player_Country") == "India"))
+            if ((PlayerPrefs.GetString(profile_id_allPlayer + "player_Country") == "India"))
             {
                 int team_index;
                 team_index = divTeamId(name);

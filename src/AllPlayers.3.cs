@@ -71,7 +71,7 @@ public partial class AllPlayers : AllTeam{
 			else
 			{
 				// The user_bat_id below 8 limit keeps user_bat_id+1 inside the eleven.
-				if(PlayerPrefs.GetInt(profile_id_allPlayer+"myplayingplace") < 10 && PlayerPrefs.GetInt(profile_id_allPlayer+"dropcount") <= 0 && PlayerPrefs.GetInt("user_bat_id") < (8))
+				if(PlayerPrefs.GetInt(profile_id_allPlayer+"myplayingplace") < 10 && PlayerPrefs.GetInt(profile_id_allPlayer+"dropcount"+PlayerPrefs.GetInt("mid")) <= 0 && PlayerPrefs.GetInt("user_bat_id") < (8))
 				{
 					string temp_name_save = batsmanNames[PlayerPrefs.GetInt("user_bat_id")];
 
@@ -152,7 +152,7 @@ public partial class AllPlayers : AllTeam{
 					
 					}else{
 						// Here the user's batting style applies only to slots 0 to 4.
-						if(PlayerPrefs.GetInt(profile_id_allPlayer+"myplayingplace") < 10 && PlayerPrefs.GetInt("dropcount") <= 0 && PlayerPrefs.GetInt("user_bat_id") < 5)
+						if(PlayerPrefs.GetInt(profile_id_allPlayer+"myplayingplace") < 10 && PlayerPrefs.GetInt(profile_id_allPlayer+"dropcount"+PlayerPrefs.GetInt("mid")) <= 0 && PlayerPrefs.GetInt("user_bat_id") < 5)
 						{
 							batsmanHand[PlayerPrefs.GetInt("user_bat_id")] = PlayerPrefs.GetString(profile_id_allPlayer+"player_batting_style");
 						}
