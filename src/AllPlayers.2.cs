@@ -1195,7 +1195,7 @@ BowlerColor = new string[]{"c","c","c","c","c","d","d","d","d","d","a"};
 
 
                         allrounderList = statet12_allrounder;
-
+                        bowlerStyle_selection = statet1_bowlStyle_selection;
 
                         break;
 
@@ -2516,9 +2516,9 @@ BowlerColor = new string[]{"a", "b", "c", "d", "a", "b", "c", "d", "a", "b", "c"
             {
                     int team_index;
     
-                        // This branch sets only names, batting hand, bowling style and bowling
-                        // hand. allrounderList and bowlerStyle_selection keep whatever an earlier
-                        // call left in them.
+                        // The nat_t20 sides have no role or style-label tables; they take countryt1's.
+                        allrounderList = countryt1_allrounder;
+                        bowlerStyle_selection = countryt1_bowlStyle_selection;
                         team_index = countryTeamId_for_getplayer(name);
  
 
