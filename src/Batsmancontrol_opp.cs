@@ -51,5 +51,10 @@ public class Batsmancontrol_opp : MonoBehaviour
 		PlayerPrefs.SetString("myWkttype", val);
 	}
 
+	public void endreyShownSuccess()
+	{
+		unloadWalkScriptToBatsman();
+	}
+
 	public bool isFielderThrow;
 }

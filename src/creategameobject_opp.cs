@@ -263,7 +263,7 @@ public class creategameobject_opp : MonoBehaviour {
 			// are created, so no skip button is left pointing at nothing.
 			try{
 				if (isFirstEntry) {
-					PlayerPrefs.SetString (profile_id+"isFirstEntry", "y");
+					PlayerPrefs.SetString ("isFirstEntry", "y");
 					isFirstEntry = false;
 				}
 				hide_all_scroll();
@@ -709,5 +709,11 @@ public class creategameobject_opp : MonoBehaviour {
 		if (sideChange_btn) {
 			sideChange_btn.SetActive (val);
 		}
+	}
+
+	// The first-match tutorial takes the entry's place: two seconds later the entry counts as shown.
+	IEnumerator Show_batsmanEntry(){
+		yield return new WaitForSeconds (2);
+		gameObject.SendMessage ("endreyShownSuccess");
 	}
 }
