@@ -132,7 +132,7 @@ public class FielderControlScript : fieldermovementSpeed
 	}
 	/// <summary>
 	/// Two seconds after start, a bowler who is not yet fielding either hands the ball back to the
-	/// keeper or walks back to the stumps. The ball is handed back only on grounds in
+	/// keeper or walks back to the stumps. The ball is handed back only on grounds not in
 	/// groundnames, and only when the ball has not come near the bowler. In that case this
 	/// component is removed and replaced by bowlertoWK.
 	/// </summary>
