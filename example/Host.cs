@@ -17,6 +17,9 @@ public static class Host
 	public static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action>
 	{
 		["MainMenu"] = MainMenuScene.Build,
+		["NewCareer"] = NewCareerScene.Build,
+		["loadingscreen"] = LoadingScreenScene.Build,
+		["Practice"] = PracticeScene.Build,
 	};
 	static Host() { MatchScene.Register(); }
 
@@ -153,6 +156,9 @@ public static class Host
 			case "dialog" when n == 2:
 				if (!AndroidDialog.AnswerLast((AndroidDialogResult)Enum.Parse(typeof(AndroidDialogResult), w[1], true))) Console.WriteLine("no dialog open");
 				break;
+			case "load" when n == 2:
+				SceneManager.LoadScene(w[1]);
+				break;
 			default:
 				Console.WriteLine("unknown command: " + line);
 				break;
@@ -237,6 +243,8 @@ public static class Host
 		Console.WriteLine("  components: " + string.Join(", ", names));
 		foreach (Text t in go.GetComponentsInChildren<Text>(true))
 			Console.WriteLine("  text" + (t.gameObject == go ? "" : " " + t.name) + ": " + t.text);
+		foreach (Image i in go.GetComponentsInChildren<Image>(true))
+			if (i.sprite != null) Console.WriteLine("  image" + (i.gameObject == go ? "" : " " + i.name) + ": " + i.sprite.name);
 		foreach (Component c in go.GetComponents<Component>())
 			for (Type t = c.GetType(); t.Assembly != typeof(Engine).Assembly; t = t.BaseType)
 			{

@@ -108,7 +108,7 @@ public class creategameobject_opp : MonoBehaviour {
 				if (PlayerPrefs.GetString(profile_id+"currentresultsetprefab") != "samplematch") {
 					// On a first match the tutorial popup and batsman entry take the place of the
 					// walk-in panel.
-					if (PlayerPrefs.GetString ("isfirstmatch") == "y") {
+					if (PlayerPrefs.GetString (profile_id+"isfirstmatch") == "y") {
 						batsmanentryprefab = null;
 						scorle_match_tut (PlayerPrefs.GetString (profile_id + "tutname") + " get ready its your turn to go into bat, I am sure you are going to rock it. Time to find out");
 						gameObject.SendMessage ("Show_batsmanEntry");
@@ -199,7 +199,7 @@ public class creategameobject_opp : MonoBehaviour {
 	}
 	public void scorle_match_tut(string val){
 		if (PlayerPrefs.GetString (profile_id + "currentresultsetprefab") != "samplematch") {
-			if (PlayerPrefs.GetString ("isfirstmatch") == "y") {
+			if (PlayerPrefs.GetString (profile_id+"isfirstmatch") == "y") {
 				popup_player_info.text = val;
 				popup_player_box.SendMessage ("Start_popup");
 			}
@@ -709,5 +709,11 @@ public class creategameobject_opp : MonoBehaviour {
 		if (sideChange_btn) {
 			sideChange_btn.SetActive (val);
 		}
+	}
+
+	// The first-match tutorial takes the entry's place: two seconds later the entry counts as shown.
+	IEnumerator Show_batsmanEntry(){
+		yield return new WaitForSeconds (2);
+		gameObject.SendMessage ("endreyShownSuccess");
 	}
 }
