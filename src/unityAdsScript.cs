@@ -1,8 +1,8 @@
+// Stand-in for the ad service: no ads here, ShowAd says that an ad shows.
 using UnityEngine;
 
 public class unityAdsScript : MonoBehaviour
 {
-	// Ad service stand-in: no ads here, the call says an ad shows.
 	public void ShowAd()
 	{
 		print("ad shows");
