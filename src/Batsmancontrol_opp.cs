@@ -57,4 +57,12 @@ public class Batsmancontrol_opp : MonoBehaviour
 	}
 
 	public bool isFielderThrow;
+
+	// Held while the keeper's appeal or run-out plays, as on the GameController.
+	public bool stopWalkout;
+
+	public void stopsimlatewalkout(bool val)
+	{
+		stopWalkout = val;
+	}
 }
