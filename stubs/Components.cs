@@ -30,8 +30,8 @@ namespace UnityEngine
 		public bool enabled = true;
 		public bool isTrigger;
 	}
-	public class BoxCollider : Collider { public Vector3 center, size = Vector3.one; }
-	public class SphereCollider : Collider { public Vector3 center; public float radius = 0.5f; }
+	public class BoxCollider : Collider { }
+	public class SphereCollider : Collider { }
 
 	public class Texture : Object { public int width, height; }
 	public class Texture2D : Texture
@@ -59,7 +59,6 @@ namespace UnityEngine
 			get { if (!ownMat && mat != null) { mat = new Material(mat) { name = mat.name + " (Instance)" }; ownMat = true; } return mat; }
 			set { mat = value; ownMat = false; }
 		}
-		public Material[] materials { get => new[] { material }; set => material = value.Length > 0 ? value[0] : null; }
 	}
 	public class MeshRenderer : Renderer { }
 	public class TrailRenderer : Renderer { }
@@ -68,8 +67,6 @@ namespace UnityEngine
 	{
 		public float startWidth = 1f, endWidth = 1f;
 		Vector3[] points = { Vector3.zero, new Vector3(0f, 0f, 1f) };
-		public int positionCount { get => points.Length; set => Array.Resize(ref points, value); }
-		public void SetVertexCount(int count) => positionCount = count;
 		public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
 		public void SetPosition(int index, Vector3 position) => points[index] = position;
 		public Vector3 GetPosition(int index) => points[index];
@@ -112,8 +109,7 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public float volume = 1f;
-		public bool mute, loop;
+		public bool loop;
 		double startedAt = -1;
 		/// <summary>True from Play until Stop or, unless looping, until the clip's length has passed.</summary>
 		public bool isPlaying => startedAt >= 0 && clip != null && (loop || Engine.unscaled - startedAt < clip.length);
@@ -121,10 +117,7 @@ namespace UnityEngine
 		public void Stop() => startedAt = -1;
 	}
 
-	public class AudioListener : Behaviour
-	{
-		public static float volume = 1f;
-	}
+	public class AudioListener : Behaviour { }
 
 	public class Canvas : Behaviour { }
 
@@ -143,18 +136,14 @@ namespace UnityEngine
 	public class Animator : Behaviour
 	{
 		public RuntimeAnimatorController runtimeAnimatorController;
-		public float speed = 1f;
 		readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
 		string state = "";
 		float stateTime;
 
 		public void SetBool(string name, bool value) => parameters[name] = value;
 		public void SetFloat(string name, float value) => parameters[name] = value;
-		public void SetInteger(string name, int value) => parameters[name] = value;
-		public void SetTrigger(string name) => parameters[name] = true;
 		public bool GetBool(string name) => parameters.TryGetValue(name, out object v) && v is bool b && b;
 		public float GetFloat(string name) => parameters.TryGetValue(name, out object v) && v is float f ? f : 0f;
-		public int GetInteger(string name) => parameters.TryGetValue(name, out object v) && v is int i ? i : 0;
 		public void Play(string stateName) => SetState(stateName);
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo(state, stateTime);
 		/// <summary>Stand-in only: the host, playing the animation system, sets the current state.</summary>
@@ -164,7 +153,7 @@ namespace UnityEngine
 
 namespace UnityEngine.UI
 {
-	public class Graphic : MonoBehaviour { public Color color = Color.white; }
+	public class Graphic : MonoBehaviour { }
 	public class Text : Graphic { public string text = ""; }
 	public class Image : Graphic { public Sprite sprite; }
 	public class Slider : MonoBehaviour

@@ -359,10 +359,6 @@ namespace UnityEngine
 	{
 		public static float deltaTime { get; internal set; }
 		public static float timeScale { get; set; } = 1f;
-		public static float time => (float)Engine.time;
-		public static float unscaledDeltaTime => Engine.FrameTime;
-		public static float realtimeSinceStartup => (float)Engine.unscaled;
-		public static float fixedDeltaTime => Engine.FixedStep;
 	}
 
 	public static class Input
@@ -451,7 +447,6 @@ namespace UnityEngine
 		public bool isDone => task.IsCompleted;
 		public string error { get; private set; }
 		public int bytesDownloaded => isDone ? data.Length : 0;
-		public string text => isDone ? System.Text.Encoding.UTF8.GetString(data) : "";
 		internal void Wait() => task.Wait(TimeSpan.FromSeconds(6));
 		/// <summary>URL escaping as Unity's: '+' for spaces, %xx for the rest.</summary>
 		public static string EscapeURL(string s) => System.Web.HttpUtility.UrlEncode(s);

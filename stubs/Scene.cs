@@ -8,17 +8,11 @@ using System.Text;
 
 namespace UnityEngine.SceneManagement
 {
-	public struct Scene
-	{
-		public string name { get; internal set; }
-	}
-
 	/// <summary>Loads are handed to Engine.SceneLoader: LoadScene at the next frame, LoadSceneAsync over a few frames.</summary>
 	public static class SceneManager
 	{
 		public static void LoadScene(string sceneName) => Engine.RequestLoad(sceneName);
 		public static AsyncOperation LoadSceneAsync(string sceneName) => Engine.RequestLoadAsync(sceneName);
-		public static Scene GetActiveScene() => new Scene { name = Engine.SceneName };
 	}
 }
 
@@ -82,7 +76,6 @@ namespace UnityEngine
 		public static void SetFloat(string key, float value) => Data[key] = value;
 		public static void SetString(string key, string value) => Data[key] = value ?? "";
 		public static bool HasKey(string key) => Data.ContainsKey(key);
-		public static void DeleteKey(string key) => Data.Remove(key);
 		public static void DeleteAll() => Data.Clear();
 
 		public static void Save()
@@ -118,7 +111,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) => Console.WriteLine(message == null ? "Null" : message.ToString());
-		public static void LogWarning(object message) => Log(message);
 		public static void LogError(object message) => Log(message);
 	}
 
