@@ -126,14 +126,7 @@ public class FielderCreation : MonoBehaviour
 	public void GenerateFielder()
 	{
 		int wk = System.Array.IndexOf(fielderRoles, "Wicket Keeper");
-		int bowl = -1;
-		for (int i = 0; i < fielderNames.Length; i++)
-		{
-			if (i != wk && fielderStyles[i] != "no")
-			{
-				bowl = i;
-			}
-		}
+		int bowl = bowlerIndex(wk);
 
 		keeperObj = Instantiate(keeper);
 		keeperObj.name = "Wicket Keeper";
@@ -164,6 +157,20 @@ public class FielderCreation : MonoBehaviour
 			GameObject.Find("Position").SendMessage("setBowlertype", fielderStyles[bowl]);
 			keeperObj.SendMessage("bowling_type", fielderStyles[bowl]);
 		}
+	}
+
+	// The last player other than the keeper who bowls; -1 if none does.
+	int bowlerIndex(int wk)
+	{
+		int bowl = -1;
+		for (int i = 0; i < fielderNames.Length; i++)
+		{
+			if (i != wk && fielderStyles[i] != "no")
+			{
+				bowl = i;
+			}
+		}
+		return bowl;
 	}
 
 	public void cutshotrun_field(bool val)
@@ -258,16 +265,21 @@ public class FielderCreation : MonoBehaviour
 
 	public void hideAllFielders()
 	{
+		showField(false);
+	}
+
+	void showField(bool val)
+	{
 		foreach (GameObject f in fielders)
 		{
 			if (f)
 			{
-				f.SetActive(false);
+				f.SetActive(val);
 			}
 		}
 		if (keeperObj)
 		{
-			keeperObj.SetActive(false);
+			keeperObj.SetActive(val);
 		}
 	}
 
@@ -277,15 +289,7 @@ public class FielderCreation : MonoBehaviour
 	/// </summary>
 	public void setDetailtobowlscroll(GameObject val)
 	{
-		int wk = System.Array.IndexOf(fielderRoles, "Wicket Keeper");
-		int bowl = -1;
-		for (int i = 0; i < fielderNames.Length; i++)
-		{
-			if (i != wk && fielderStyles[i] != "no")
-			{
-				bowl = i;
-			}
-		}
+		int bowl = bowlerIndex(System.Array.IndexOf(fielderRoles, "Wicket Keeper"));
 		val.transform.Find("team").GetComponent<UnityEngine.UI.Text>().text = PlayerPrefs.GetString("myOpp");
 		if (bowl >= 0)
 		{
@@ -300,17 +304,7 @@ public class FielderCreation : MonoBehaviour
 	/// </summary>
 	public void reloadplayers_overEnd()
 	{
-		foreach (GameObject f in fielders)
-		{
-			if (f)
-			{
-				f.SetActive(true);
-			}
-		}
-		if (keeperObj)
-		{
-			keeperObj.SetActive(true);
-		}
+		showField(true);
 		hardreset_play();
 	}
 }
