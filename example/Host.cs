@@ -245,6 +245,9 @@ public static class Host
 			Console.WriteLine("  text" + (t.gameObject == go ? "" : " " + t.name) + ": " + t.text);
 		foreach (Image i in go.GetComponentsInChildren<Image>(true))
 			if (i.sprite != null) Console.WriteLine("  image" + (i.gameObject == go ? "" : " " + i.name) + ": " + i.sprite.name);
+		if (go.GetComponent<Animator>() is Animator a)
+			foreach (var kv in (Dictionary<string, object>)typeof(Animator).GetField("parameters", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(a))
+				if (kv.Value is true) Console.WriteLine("  animator bool on: " + kv.Key);
 		foreach (Component c in go.GetComponents<Component>())
 			for (Type t = c.GetType(); t.Assembly != typeof(Engine).Assembly; t = t.BaseType)
 			{
