@@ -1110,8 +1110,7 @@ public class FielderControlScript : fieldermovementSpeed
 				// Predicts where the ball will be: distDeff is how far the ball moved this step
 				// toward or away from the fielder, so diff scales the ball's last step into a
 				// lead. Example: p2=20 and distDeff=0.5 give diff=1.0085*20/0.5=40.34 steps ahead.
-				// A distDeff of zero yields an infinite diff; the fallback below only replaces it
-				// for a low ball.
+				// A distDeff of zero yields an infinite diff; the fallback below replaces it.
 				float diff=(1.0085f*p2)/distDeff;
 				if(ball.transform.position.y>1.0f)
 				{
@@ -1150,12 +1149,12 @@ public class FielderControlScript : fieldermovementSpeed
 				}
 				lookxpos=ball.transform.position.x+diff*(ball.transform.position.x-ballxpos);
 				lookzpos=ball.transform.position.z+diff*(ball.transform.position.z-ballzpos);
-				// When the ball barely moves relative to the fielder, or is more than 75 units
-				// from the keeper, a low ball is chased at its current spot rather than a
+				// When the ball barely moves relative to the fielder, any ball, and a low ball more
+				// than 75 units from the keeper, is chased at its current spot rather than a
 				// predicted one.
 				if(distDeff<0.2f || Vector3.Distance(ball.transform.position, Keeper.transform.position)>75.0f)
 				{
-					if(ball.transform.position.y<1.0f)
+					if(ball.transform.position.y<1.0f || distDeff<0.2f)
 					{
 						lookxpos=ball.transform.position.x;
 						lookzpos=ball.transform.position.z;
@@ -1199,6 +1198,9 @@ public class FielderControlScript : fieldermovementSpeed
 			
 			Anim.SetBool("continueChear", false);
 			Anim.SetBool("slipcatch", false);
+			Anim.SetBool("bowler_idle", false);
+			Anim.SetBool("walk", false);
+			Anim.SetBool("bowler_run", false);
 			// comein is kept when starttofield is requested, so both flags can be set together for
 			// that change.
 			if(val!="starttofield")

@@ -175,4 +175,23 @@ public class FieldingTests
 		Run("move Spheres(Clone) 14 1 0", "wait 2.5");
 		Assert.Equal(hands, Of<bowlertoWK>("Bowl") != null);
 	}
+
+	[Fact]
+	public void TheBowlerCalledToFieldRunsWithHisIdleStateCleared()
+	{
+		Match("divStadium");
+		Run("move Spheres(Clone) 14 1 0", "wait 2.5", "enter bowlerside Bowl", "move Spheres(Clone) -5 0.3 0.4", "enter bowlerside Spheres(Clone)",
+			"push Spheres(Clone) -12 0 1", "wait 0.7");
+		Assert.True(Of<Animator>("Bowl").GetBool("run"));
+		Assert.False(Of<Animator>("Bowl").GetBool("bowler_idle"));
+	}
+
+	[Fact]
+	public void AHighBallCrossingInFrontOfAFielderIsChasedWhereItIs()
+	{
+		Match();
+		Run("click \"Wicket Keeper\" StartMovement Spheres(Clone)", "enter batsmanside point", "move Spheres(Clone) 10.5 0.3 0.4", "enter batsmanside Spheres(Clone)",
+			"move Spheres(Clone) 5.9 3 15", "push Spheres(Clone) 10 0 0", "anim point run", "wait 0.5");
+		Assert.True(At("point").z < 22f, "point at " + At("point"));
+	}
 }
