@@ -87,8 +87,8 @@ public void resetHawkEye(){
                 Vector3 newVal = new Vector3(0, 0, 0);
 
                 // Extends the path by repeating the last step until x reaches 11.1. A last step
-                // with no positive x part never gets there and the loop does not end.
-                while(curr_val.x < 11.1f) {
+                // with no positive x part never gets there, so the path is then left as it is.
+                while(curr_val.x < 11.1f && curr_val.x > prev_val.x) {
 
                     // Linear extrapolation: with prev x 9.0 and curr x 10.0, the next points are
                     // 11.0, then 12.0, and the loop stops.
@@ -170,7 +170,7 @@ public void resetHawkEye(){
 
                 Vector3 newVal = new Vector3(0, 0, 0);
 
-                while(curr_val.x < 11.1f) {
+                while(curr_val.x < 11.1f && curr_val.x > prev_val.x) {
 
                     newVal = curr_val + (curr_val - prev_val);
 
@@ -243,7 +243,7 @@ public void resetHawkEye(){
     /// Removes the drawn objects, hides the parent and clears every stored delivery.
     /// </summary>
     public void removeHawkEye(){
-        Transform[] children = _parent.GetComponentsInChildren<Transform>();
+        Transform[] children = _parent.GetComponentsInChildren<Transform>(true);
                              
         for(int i=0;i<children.Length;i++){
                              if(children[i].name=="HawkEye_child"){
@@ -290,7 +290,7 @@ public void resetHawkEye(){
                              hawkEyeCam1.SetActive(false);
                              info.SetActive(true);
                              switch_btn.SetActive(false);
-                             Transform[] children = _parent.GetComponentsInChildren<Transform>();
+                             Transform[] children = _parent.GetComponentsInChildren<Transform>(true);
                              
                              for(int i=0;i<children.Length;i++){
                                  if(children[i].name=="HawkEye_child"){
@@ -329,7 +329,7 @@ public void resetHawkEye(){
                              hawkEyeCam1.SetActive(false);
                              info.SetActive(true);
                              switch_btn.SetActive(false);
-                             Transform[] children = _parent.GetComponentsInChildren<Transform>();
+                             Transform[] children = _parent.GetComponentsInChildren<Transform>(true);
                              
                              for(int i=0;i<children.Length;i++){
                                  if(children[i].name=="HawkEye_child"){

@@ -142,4 +142,21 @@ public class HawkEyeTests
 			if (runs > 0) Assert.StartsWith(runs + " ", lines.Last().material.name);
 		}
 	}
+
+	[Fact]
+	public void ABallThatStopsShortIsDrawnWhereItStopped_AndEachReplayRemovesItsLines()
+	{
+		Match(6f);
+		Track(7f, 8f, 9f, 9f);
+		controller.SendMessage("showSingleHawkFewSec");
+		Engine.Run(1f);
+		Assert.Equal(new[] { 7f, 8f, 9f, 9f }, Lines("HawkEye").Select(l => l.GetPosition(1).x));
+		Engine.Run(8f);
+		Assert.Empty(Lines("HawkEye"));
+		controller.SendMessage("showHawkFewSec");
+		Engine.Run(1f);
+		Assert.Equal(4, Lines("HawkEye").Length);
+		Engine.Run(5f);
+		Assert.Empty(Lines("HawkEye"));
+	}
 }
