@@ -17,7 +17,7 @@ public class keeperanim : MonoBehaviour {
 	string KeeperName=string.Empty, bowler_type="fast", last_Anim_name=string.Empty;
 	bool keeperColect_ball, isBallCollected, resetcalled;
 	bool runoutcallStatus, isBallinKeeperhand, throwtoStump, keeper_RunOut;
-	bool legbye, wide, noball, notout, lbrunout, cancelrun;
+	bool legbye, wide, noball, notout, lbrunout, cancelrun, isLateRunOutCall;
 	bool notoutcam,isCatchSuccess;
 	bool stop_run_look, bathit, keeperstopall, keeperstopall_stump;
 	bool catchAct_state;
@@ -563,8 +563,9 @@ public class keeperanim : MonoBehaviour {
 		{
 		isBallinKeeperhand=true;
 
-		// A run-out is possible only when both batsmen are below x 5.
-		if(GameObject.Find("striker") && GameObject.Find("nonstriker"))
+		// A run-out is possible only when both batsmen are below x 5, unless RunoutChance has
+		// just decided it.
+		if(!isLateRunOutCall && GameObject.Find("striker") && GameObject.Find("nonstriker"))
 		{
 			isRunOutChance=false;
 			if(GameObject.Find("striker").transform.position.x<5f)
@@ -904,7 +905,9 @@ public class keeperanim : MonoBehaviour {
 		isRunOutChance=val;
 		if(isBallinKeeperhand)
 		{
+			isLateRunOutCall=true;
 			gameObject.SendMessage("DelayBallEnd_fn");
+			isLateRunOutCall=false;
 		}
 		if(GameObject.Find("Bowl").GetComponent<bowlertoWK>())
 		{
@@ -969,11 +972,13 @@ public class keeperanim : MonoBehaviour {
 			}
 			else
 			{
+				legbye=false;
 				gameObject.SendMessage("DelayBallEnd_fn");
 			}
 		}
 		else
 		{
+			legbye=false;
 			gameObject.SendMessage("DelayBallEnd_fn");
 		}
 	}

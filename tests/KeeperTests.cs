@@ -89,8 +89,9 @@ public class KeeperTests
 		foreach (string before in new[] { "", "click WK ballhitbat", "anim WK stumping 0.1" })
 		{
 			Match();
-			Do(before, "click WK legbye_start", "click WK DelayBallEnd_fn", "wait 8");
+			Do(before, "click WK legbye_start", "click WK DelayBallEnd_fn", "wait 10");
 			Assert.Equal(before == "", calls.Contains("extra lb"));
+			Assert.Single(calls, "reset");
 		}
 	}
 
@@ -125,6 +126,14 @@ public class KeeperTests
 	{
 		Match();
 		Do("move WK 12.5 0 0", "move striker 4 0 0.4", "move nonstriker 2 0 -0.6", "click WK DelayBallEnd_fn", "wait 4", "click WK RunoutChance true", "wait 4");
+		Assert.Equal(new[] { "umpire out1", "out striker", "runout scenario" }, calls);
+	}
+
+	[Fact]
+	public void ALateRunOutChanceForTheBallInTheKeepersHandsRunsTheBatsmanOut()
+	{
+		Match();
+		Do("move WK 12.5 0 0", "click WK DelayBallEnd_fn", "wait 0.5", "click WK RunoutChance true", "wait 4");
 		Assert.Equal(new[] { "umpire out1", "out striker", "runout scenario" }, calls);
 	}
 }
