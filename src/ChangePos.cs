@@ -107,7 +107,7 @@ public class ChangePos : MonoBehaviour {
 				pitch_pos = "flick";
 				float[] xValues = new float[]{7.993f, 6.29f, 5.23f, 9.06f, 9.1f, 5.9f, 7.91f};
 				float[] zValues = new float[]{0.03f, 0.08f, 0.08f, 0f, 0.06f, 0.17f, -0.02f};
-				int rval = Random.Range(0, xValues.Length - 1);
+				int rval = Random.Range(0, xValues.Length);
 				minX = xValues[rval];
 				maxX = xValues[rval];
 				minZ = zValues[rval];
@@ -132,7 +132,7 @@ public class ChangePos : MonoBehaviour {
 				pitch_pos = "hook";
 				xValues = new float[]{2.09f, 2.96f, 0.92f, 2.2f, 1.9f, 1.8f};
 				zValues = new float[]{0.32f, 0.31f, 0.16f, 0.16f, 0.16f, 0.16f};
-				rval = Random.Range(0, xValues.Length - 1);
+				rval = Random.Range(0, xValues.Length);
 				minX = xValues[rval];
 				maxX = xValues[rval];
 				minZ = zValues[rval];
@@ -521,7 +521,7 @@ public class ChangePos : MonoBehaviour {
 			}
 			// These renames only take effect after the "_a" swap, so the "_n" names stay as they
 			// are.
-			if(randomanim == "Ondrive_a_f"){
+			if(randomanim == "Ondrive_a_b"){
 				randomanim = "Slogmidwicket_a_f";
 			}
 			if(randomanim == "Sweep_a_f"){
