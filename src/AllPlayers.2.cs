@@ -1594,7 +1594,7 @@ BowlerColor = new string[]{"c","c","c","c","c","d","d","d","d","d","a"};
 
 
                         bowlerStyle_selection = statet35_bowlStyle_selection;
-                        allrounderList = statet45_allrounder;
+                        allrounderList = statet35_allrounder;
 
                         break;
                     case 77:

@@ -791,6 +791,7 @@ public class AllTeam : MonoBehaviour
 	protected string[] statet35_playerRes = new string[]{"no","no","no","no","spin","spin","fast","spin","fast","fast","wk"};
 	protected string[] statet35_playerBowl_hand = new string[]{"left","right","right","right","left","right","right","right","right","right","right"};
 	protected string[] statet35_bowlStyle_selection = new string[]{"Left  arm  No","Right  arm  No","Right  arm  No","Right  arm  No","Left  arm  Spin","Right  arm  Spin","Right  arm  Fast","Right  arm  Spin","Right  arm  Fast","Right  arm  Fast","Right  arm  No"};
+	protected string[] statet35_allrounder = new string[]{"Batsman","Batsman","Batsman","Batsman","All-Rounder","All-Rounder","All-Rounder","Bowler","Bowler","Bowler","Wicket Keeper"};
 	protected string[] statet45_allrounder = new string[]{"Batsman","Batsman","Batsman","Batsman","All-Rounder","All-Rounder","All-Rounder","Bowler","Bowler","Bowler","Wicket Keeper"};
 	protected string[] statet36_playerNames = new string[]{"N Dapin","V Thotad","A Tatrous","A Zanun","P Kregol","M Brezan","M Zur","B Puth","V Kaipesk","E Tresos","L Konir"};
 	protected string[] statet36_playerHand = new string[]{"right","right","right","right","right","right","right","right","right","right","right"};
