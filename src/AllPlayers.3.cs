@@ -151,8 +151,8 @@ public partial class AllPlayers : AllTeam{
 						batsmanHand[PlayerPrefs.GetInt("user_bat_id_challange")] = "right";
 					
 					}else{
-						// Here the user's batting style applies only to slots 0 to 4.
-						if(PlayerPrefs.GetInt(profile_id_allPlayer+"myplayingplace") < 10 && PlayerPrefs.GetInt(profile_id_allPlayer+"dropcount"+PlayerPrefs.GetInt("mid")) <= 0 && PlayerPrefs.GetInt("user_bat_id") < 5)
+						// The user's batting style goes to the slot getBatsmanList put his name in.
+						if(PlayerPrefs.GetInt(profile_id_allPlayer+"myplayingplace") < 10 && PlayerPrefs.GetInt(profile_id_allPlayer+"dropcount"+PlayerPrefs.GetInt("mid")) <= 0 && PlayerPrefs.GetInt("user_bat_id") < (8))
 						{
 							batsmanHand[PlayerPrefs.GetInt("user_bat_id")] = PlayerPrefs.GetString(profile_id_allPlayer+"player_batting_style");
 						}
