@@ -35,9 +35,8 @@ public class mainMenuEvents : resetAllPrefab
 			if (PlayerPrefs.GetInt (profile_id + "innsCount" + j) > PlayerPrefs.GetInt (profile_id + "matchCount" + j)) {
 				PlayerPrefs.SetInt (profile_id + "matchCount" + j, PlayerPrefs.GetInt (profile_id + "innsCount" + j));
 			}
-			// Only a positive pending score is folded in; a duck with balls faced stays pending
-			// because tempBalls is cleared only inside this block.
-			if (PlayerPrefs.GetInt (profile_id + "tempScore" + j) > 0) {
+			// A pending innings is folded in when it scored runs or faced balls.
+			if (PlayerPrefs.GetInt (profile_id + "tempScore" + j) > 0 || PlayerPrefs.GetInt (profile_id + "tempBalls" + j) > 0) {
 				PlayerPrefs.SetInt (profile_id + "runscount" + j, PlayerPrefs.GetInt (profile_id + "runscount" + j) + PlayerPrefs.GetInt (profile_id + "tempScore" + j));
 				PlayerPrefs.SetInt (profile_id + "SeasonScore", PlayerPrefs.GetInt (profile_id + "SeasonScore") + PlayerPrefs.GetInt (profile_id + "tempScore" + j));
 				PlayerPrefs.SetInt (profile_id + "ballfaced" + j, PlayerPrefs.GetInt (profile_id + "ballfaced" + j) + PlayerPrefs.GetInt (profile_id + "tempBalls" + j));

@@ -7,9 +7,9 @@ public class sharetwitter : MonoBehaviour {
     string msg = "love this cricket game!Come and challenge me on Cricket Career 2016. Get it on the play store from here ";
 
     public void shareMsg (){
-        Application.OpenURL (TWITTER_ADDRESS + "?text=" + WWW.EscapeURL(msg) + url + "&lang=" + WWW.EscapeURL(TWEET_LANGUAGE));
+        Application.OpenURL (TWITTER_ADDRESS + "?text=" + WWW.EscapeURL(msg + url) + "&lang=" + WWW.EscapeURL(TWEET_LANGUAGE));
     }
     public void shareFbMsg (){
-        Application.OpenURL (FB_Address + url);
+        Application.OpenURL (FB_Address + WWW.EscapeURL(url));
     }
 }

@@ -83,7 +83,7 @@ public class MainMenuJobTests
 	public void J4_ShareOpensTheFacebookLink_TweetEscapesTheMessage_RateOpensTheStorePage()
 	{
 		Host.Load("MainMenu");
-		Assert.Contains("OpenURL: https://www.facebook.com/sharer/sharer.php?u=https://play.google.com/", Host.Execute("click MainMenu tweetShare"));
+		Assert.Contains("OpenURL: https://www.facebook.com/sharer/sharer.php?u=https%3a%2f%2fplay.google.com%2f", Host.Execute("click MainMenu tweetShare"));
 		Assert.Contains("?text=love+this+cricket+game!", Host.Execute("click Sound_Obj shareMsg"));
 		Assert.Contains("OpenURL: https://play.google.com/store/apps/details", Host.Execute("click Sound_Obj RateMe"));
 	}
@@ -92,13 +92,14 @@ public class MainMenuJobTests
 public class MainMenuFoldRules
 {
 	[Fact]
-	public void ADuckWithBallsFacedStaysPending()
+	public void ADuckWithBallsFacedIsFoldedInAndNoLongerPending()
 	{
 		Engine.Reset();
 		PlayerPrefs.SetInt("tempBalls0", 6);
 		Host.Start("MainMenu");
-		Assert.Equal(6, PlayerPrefs.GetInt("tempBalls0"));
-		Assert.Equal(0, PlayerPrefs.GetInt("ballfaced0"));
+		Assert.Equal(0, PlayerPrefs.GetInt("tempBalls0"));
+		Assert.Equal(6, PlayerPrefs.GetInt("ballfaced0"));
+		Assert.Equal(1, PlayerPrefs.GetInt("score_store_player0"));
 	}
 
 	[Fact]
