@@ -229,7 +229,7 @@ public class CreateGameObject : AllPlayers {
         // is not "nil" gets the generic division ground.
         if (val == "Australia")
         {
-            int randNum = UnityEngine.Random.Range(0, 7);
+            int randNum = UnityEngine.Random.Range(0, 8);
             val = ausgroundnames[randNum];
         }
         else if(val == "India")
@@ -239,7 +239,7 @@ public class CreateGameObject : AllPlayers {
         }
         else if(val == "England")
         {
-            int num = UnityEngine.Random.Range(0, 2);
+            int num = UnityEngine.Random.Range(0, 3);
             val = englandgroundnames[num];
         }
         else if(PlayerPrefs.GetString("myCountryDress")!="nil")

@@ -103,18 +103,17 @@ public class LoadNextScreen : LoadingChanger
 			}
 
 			if (val == "australia") {
-				// Random.Range with ints excludes the upper bound, so 0..6 reaches only the first
-				// seven of eight Australian grounds.
-				int randval = Random.Range (0, 7);
+				// Random.Range with ints excludes the upper bound, so 0..7 reaches all eight
+				// Australian grounds.
+				int randval = Random.Range (0, 8);
 				val = ausgroundnames [randval];
 			} else if (val == "india") {
-				// Upper bound 8 reaches indices 0..7, so the last two Indian grounds are never
-				// chosen.
-				int randval = Random.Range (0, 8);
+				// Upper bound 10 reaches indices 0..9, all ten Indian grounds.
+				int randval = Random.Range (0, 10);
 				val = indiangroundnames [randval];
 			} else if (val == "england") {
-				// Upper bound 4 reaches indices 0..3, so the fifth English ground is never chosen.
-				int randval = Random.Range (0, 4);
+				// Upper bound 5 reaches indices 0..4, all five English grounds.
+				int randval = Random.Range (0, 5);
 				val = englandgroundnames [randval];
 			} else if (PlayerPrefs.GetString ("myCountryDress") != "nil" || PlayerPrefs.GetString ("isStatematch") == "y") {
 				val = "general";
