@@ -57,7 +57,11 @@ public class social_connection_googleplay : MonoBehaviour {
     }
 
     public void loadPendingRequest(){
+        GooglePlayManager.ActionPendingGameRequestsDetected -= OnPendingGiftsDetected;
         GooglePlayManager.ActionPendingGameRequestsDetected += OnPendingGiftsDetected;
+    }
+    void OnDestroy(){
+        GooglePlayManager.ActionPendingGameRequestsDetected -= OnPendingGiftsDetected;
     }
     private void OnPendingGiftsDetected (List<GPGameRequest> gifts){
         AndroidDialog dialog = AndroidDialog.Create ("Pending Gifts Detected", "You got few gifts from your friends, do you whant to take a look?");
