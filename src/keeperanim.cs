@@ -589,7 +589,8 @@ public class keeperanim : MonoBehaviour {
 		}
 
 		yield return new WaitForSeconds(1.25f);
-		if(legbye)
+		// A not-out pending with the leg bye gives the leg bye through notoutcall alone.
+		if(legbye && !notout)
 		{
 			gameObject.SendMessage("applylegbyefn");
 		}

@@ -103,6 +103,10 @@ public class KeeperTests
 		Assert.Equal(new[] { "extra nb", "umpire noballfreehit", "reset" }, calls);
 		Assert.True(GameObject.Find("GameController").GetComponent<CreateGameObject>().isblockReset_noball);
 		Assert.True(ball.GetComponent<ballcontroller>().isNoballfour);
+
+		Match();
+		Do("click WK legbye_start", "click WK notoutshow", "click WK DelayBallEnd_fn", "wait 12");
+		Assert.Equal(new[] { "umpire notout", "umpire legbyes", "extra lb", "reset" }, calls);
 	}
 
 	[Fact]
