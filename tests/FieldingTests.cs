@@ -24,7 +24,7 @@ public class FieldingTests
 	static Vector3 At(string name) => GameObject.Find(name).transform.position;
 
 	[Fact]
-	public void J12_RandomSpotReachesStrikerAndStick_BowlingModeDragsTheMarkerAndItsSpotBecomesTheShot()
+	public void RandomSpotReachesStrikerAndStick_BowlingModeDragsTheMarkerAndItsSpotBecomesTheShot()
 	{
 		Match();
 		Run("pref unlockShort hcptr", "click Position SetBatsmenType right", "click Position Resetall", "click Position randomPos");
@@ -53,7 +53,7 @@ public class FieldingTests
 	}
 
 	[Fact]
-	public void J13_ZonesWakeFieldersWhoChaseCollectAndThrowIn_AndTheBowlerHandsTheBallToTheKeeper()
+	public void ZonesWakeFieldersWhoChaseCollectAndThrowIn_AndTheBowlerHandsTheBallToTheKeeper()
 	{
 		Match();
 		Run("click \"Wicket Keeper\" StartMovement Spheres(Clone)", "move Spheres(Clone) 14 1 0", "wait 2.5");

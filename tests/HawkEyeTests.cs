@@ -33,7 +33,7 @@ public class HawkEyeTests
 	static LineRenderer[] Lines(string parent) => Host.Lookup(parent).GetComponentsInChildren<LineRenderer>(true);
 
 	[Fact]
-	public void J15_SingleHawkEyeDrawsTheFlightToTheStumpsThenPlayResumes()
+	public void SingleHawkEyeDrawsTheFlightToTheStumpsThenPlayResumes()
 	{
 		Match(-10f);
 		Rigidbody body = ball.GetComponent<Rigidbody>();
@@ -58,7 +58,7 @@ public class HawkEyeTests
 	}
 
 	[Fact]
-	public void J16_WagonWheelDrawsTheShotAndShowsThePlayersRunsFor4Seconds()
+	public void WagonWheelDrawsTheShotAndShowsThePlayersRunsFor4Seconds()
 	{
 		Match(10f);
 		PlayerPrefs.SetString("Profile_id", "p1");

@@ -45,7 +45,7 @@ public class KeeperTests
 	}
 
 	[Fact]
-	public void J14_KeeperMovesCollectsCatchesSignalsExtrasRunsOutAndAppeals_ThenTheBallEnds()
+	public void KeeperMovesCollectsCatchesSignalsExtrasRunsOutAndAppeals_ThenTheBallEnds()
 	{
 		Match();
 		Do("enter \"keeper move zone\" BALL", "anim WK keeperMove", "anim WK ready_idle");

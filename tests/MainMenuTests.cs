@@ -30,7 +30,7 @@ public class MainMenuJobTests
 	static Sound_Play Sound() => GameObject.Find("Sound_Obj").GetComponent<Sound_Play>();
 
 	[Fact]
-	public void J1_NewCareerWithASavedPlayerAsksFirst_ThenWipesAllAndHandsNewCareerToTheLoadingScreen()
+	public void NewCareerWithASavedPlayerAsksFirst_ThenWipesAllAndHandsNewCareerToTheLoadingScreen()
 	{
 		Engine.Reset();
 		PlayerPrefs.SetString("player_Name", "Ann ");
@@ -47,7 +47,7 @@ public class MainMenuJobTests
 	}
 
 	[Fact]
-	public void J2_MusicAndSoundOffHoldForWhatIsPlayedAfterwards_AndNewMusicPicksTheTrack()
+	public void MusicAndSoundOffHoldForWhatIsPlayedAfterwards_AndNewMusicPicksTheTrack()
 	{
 		Host.Load("MainMenu");
 		Sound_Play s = Sound();
@@ -66,7 +66,7 @@ public class MainMenuJobTests
 	}
 
 	[Fact]
-	public void J3_SoundObjConnectsGooglePlay_WhichKeepsAndShowsWhatIsSubmitted()
+	public void SoundObjConnectsGooglePlay_WhichKeepsAndShowsWhatIsSubmitted()
 	{
 		Host.Load("MainMenu");
 		Host.Execute("wait 0.5");
@@ -80,7 +80,7 @@ public class MainMenuJobTests
 	}
 
 	[Fact]
-	public void J4_ShareOpensTheFacebookLink_TweetEscapesTheMessage_RateOpensTheStorePage()
+	public void ShareOpensTheFacebookLink_TweetEscapesTheMessage_RateOpensTheStorePage()
 	{
 		Host.Load("MainMenu");
 		Assert.Contains("OpenURL: https://www.facebook.com/sharer/sharer.php?u=https%3a%2f%2fplay.google.com%2f", Host.Execute("click MainMenu tweetShare"));

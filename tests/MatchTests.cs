@@ -30,7 +30,7 @@ public class MatchTests
 	static bool CanvasOn => GameObject.Find("Canvas").GetComponent<Canvas>().enabled;
 
 	[Fact]
-	public void J9_CareerMatchCountsFliesOverTossesPlaysUmpireEntryAndHuddle_ThenTheUserBatsAgainstTheOpponentsField()
+	public void CareerMatchCountsFliesOverTossesPlaysUmpireEntryAndHuddle_ThenTheUserBatsAgainstTheOpponentsField()
 	{
 		Career();
 		Assert.Equal("Australia", PlayerPrefs.GetString("match1"));

@@ -32,7 +32,7 @@ public class SquadTests
 	}
 
 	[Fact]
-	public void J8_TheMatchLoadsTheSideWithTheKeeperFifthAndThePlayerAtHisSlot_TheGettersAgreeSlotBySlot()
+	public void TheMatchLoadsTheSideWithTheKeeperFifthAndThePlayerAtHisSlot_TheGettersAgreeSlotBySlot()
 	{
 		CreateGameObject game = Match("ipl", "chennai", 0);
 		string[] side = Rotated("chennai_playerNames");

@@ -41,7 +41,7 @@ public class StoreTests : System.IDisposable
 	}
 
 	[Fact]
-	public void J17_WithNoInternetThePurchaseIsResetAndTheNoInternetPopupShows()
+	public void WithNoInternetThePurchaseIsResetAndTheNoInternetPopupShows()
 	{
 		Menu(false);
 		Host.Execute("click Sound_Obj buy_item kids2");
@@ -99,7 +99,7 @@ public class StoreTests : System.IDisposable
 	}
 
 	[Fact]
-	public void J18_ConnectedTheFriendsPanelShowsThreeFriendsNamesAndIcons()
+	public void ConnectedTheFriendsPanelShowsThreeFriendsNamesAndIcons()
 	{
 		social_connection_googleplay panel = Friends();
 		Assert.True(panel.gameObject.activeInHierarchy);
