@@ -296,7 +296,7 @@ public class CreateGameObject : AllPlayers {
         GameDetail.GetComponent<GameDetails>().GetBatteam(PlayerPrefs.GetString("myTeam"));
         GameDetail.GetComponent<GameDetails>().GetBowlteam(PlayerPrefs.GetString("myOpp"));
 
-        cam = Instantiate(show_ground) as GameObject;
+        cam = Instantiate(show_ground);
 
         gameObject.SendMessage("groundCameraanim");
         // Pausing elsewhere sets timeScale to 0, so the scene must restore normal time before the
@@ -626,7 +626,7 @@ public class CreateGameObject : AllPlayers {
     IEnumerator playAfterhaudle1() {
         if (PlayerPrefs.GetString("oppCountryDress") != "nil" )
         {
-            HaudleObj = Instantiate(HaddlePrefab) as GameObject;
+            HaudleObj = Instantiate(HaddlePrefab);
             GameObject.Find("GameController").SendMessage("changeFielderDress_umpireentry", HaudleObj);
             HaudleObj.transform.position = new Vector3(30f, 1.1352f, 0);
 
@@ -658,7 +658,7 @@ public class CreateGameObject : AllPlayers {
     /// </summary>
     IEnumerator playAfterhaudle2() {
 
-        HaudleObj = Instantiate(HaddlePrefab) as GameObject;
+        HaudleObj = Instantiate(HaddlePrefab);
         GameObject.Find("GameController").SendMessage("changeFielderDress_umpireentry", HaudleObj);
         HaudleObj.transform.position = new Vector3(30f, 1.1352f, 0);
 
@@ -900,7 +900,7 @@ public class CreateGameObject : AllPlayers {
 
                 gameObject.SendMessage("startFlashCam");
 
-                skip_obj = Instantiate(umpireentryprefab) as GameObject;
+                skip_obj = Instantiate(umpireentryprefab);
                 // The short wait gives the instantiated prefab a frame to initialise before it is
                 // told which callback to run at the end.
                 yield return new WaitForSeconds(0.1f);
@@ -922,7 +922,7 @@ public class CreateGameObject : AllPlayers {
 
                 gameObject.SendMessage("startFlashCam");
 
-                skip_obj = Instantiate(umpireentryprefab) as GameObject;
+                skip_obj = Instantiate(umpireentryprefab);
                 yield return new WaitForSeconds(0.2f);
                 skip_obj.SendMessage("returnFunction", "playAfterUmpireEntry");
                 Sound_Obj.SendMessage("PlayEffect", "croud_entry");
@@ -955,7 +955,7 @@ public class CreateGameObject : AllPlayers {
                     gameObject.GetComponent<FielderCreation>().RemoveFielderScript();
                     gameObject.SendMessage("hideAllFielders");
                     skip_btn.SetActive(true);
-                    skip_obj = Instantiate(batsmanwalkoutprefab) as GameObject;
+                    skip_obj = Instantiate(batsmanwalkoutprefab);
                     skip_obj.GetComponent<walkoutForIngameChar>().setFielders(gameObject.GetComponent<FielderCreation>().setAllFielders());
                     skip_obj.GetComponent<walkoutForIngameChar>().setKeeper(gameObject.GetComponent<FielderCreation>().setKeeper_cutscene());
                     skip_obj.GetComponent<walkoutForIngameChar>().generateBatsman();
@@ -1007,7 +1007,7 @@ public class CreateGameObject : AllPlayers {
 
                 canvas_active_state(false);
 
-                skip_obj = Instantiate(fiftyprefab) as GameObject;
+                skip_obj = Instantiate(fiftyprefab);
 
                 yield return new WaitForSeconds(0.1f);
                 // Exceptions here are only logged, so the coroutine still reaches the detail
@@ -1055,7 +1055,7 @@ public class CreateGameObject : AllPlayers {
                 canvas_active_state(false);
                 canvas_active_state(false);
 
-                skip_obj = Instantiate(hundredprefab) as GameObject;
+                skip_obj = Instantiate(hundredprefab);
                 yield return new WaitForSeconds(0.1f);
                 skip_btn.SetActive(true);
                 skip_btn.SendMessage("skipObj", skip_obj);
@@ -1085,7 +1085,7 @@ public class CreateGameObject : AllPlayers {
                     partnership_Show.SetActive(true);
                     gameObject.SendMessage("waititmefordetailload", partnership_Show);
                     skip_btn.SetActive(false);
-                    skip_obj = Instantiate(partnershipPrefab) as GameObject;
+                    skip_obj = Instantiate(partnershipPrefab);
 
                     if (
                         PlayerPrefs.GetString(profile_id + "myCurrentStand") == "3rdDivition" ||
@@ -1150,7 +1150,7 @@ public class CreateGameObject : AllPlayers {
                         gameObject.GetComponent<UmbireCreation_new_mod>().umbireAnimStart();
                         Sound_Obj.SendMessage("PlayEffect", "wave");
                         canvas_active_state(true);
-                        overendplayer = Instantiate(overendprefab) as GameObject;
+                        overendplayer = Instantiate(overendprefab);
                         yield return new WaitForSeconds(0.01f);
                         canvas_active_state(true);
                         if (PlayerPrefs.GetString(profile_id + "currentresultsetprefab") == "samplematch")
@@ -1168,7 +1168,7 @@ public class CreateGameObject : AllPlayers {
 
                 yield return new WaitForSeconds(0);
                 skip_btn.SetActive(true);
-                skip_obj = Instantiate(bowlerwarmup) as GameObject;
+                skip_obj = Instantiate(bowlerwarmup);
                 skip_btn.SendMessage("skipObj", skip_obj);
                 skip_obj.SendMessage("skipbtn", skip_btn);
                 yield return new WaitForSeconds(0);
@@ -1279,7 +1279,7 @@ public class CreateGameObject : AllPlayers {
 
 
             gameObject.SendMessage("stopsimlatewalkout", true);
-            skip_obj = Instantiate(batsmanentryprefab) as GameObject;
+            skip_obj = Instantiate(batsmanentryprefab);
             yield return new WaitForSeconds(0.2f);
             skip_btn.SetActive(true);
             skip_btn.SendMessage("skipObj", skip_obj);
