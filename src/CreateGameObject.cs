@@ -229,17 +229,17 @@ public class CreateGameObject : AllPlayers {
         // is not "nil" gets the generic division ground.
         if (val == "Australia")
         {
-            int randNum = UnityEngine.Random.Range(0, 8);
+            int randNum = UnityEngine.Random.Range(0, ausgroundnames.Length);
             val = ausgroundnames[randNum];
         }
         else if(val == "India")
         {
-            int num = UnityEngine.Random.Range(0, 8);
+            int num = UnityEngine.Random.Range(0, indiangroundnames.Length);
             val = indiangroundnames[num];
         }
         else if(val == "England")
         {
-            int num = UnityEngine.Random.Range(0, 3);
+            int num = UnityEngine.Random.Range(0, englandgroundnames.Length);
             val = englandgroundnames[num];
         }
         else if(PlayerPrefs.GetString("myCountryDress")!="nil")
