@@ -229,18 +229,15 @@ public class CreateGameObject : AllPlayers {
         // is not "nil" gets the generic division ground.
         if (val == "Australia")
         {
-            int randNum = UnityEngine.Random.Range(0, ausgroundnames.Length);
-            val = ausgroundnames[randNum];
+            val = ausgroundnames[UnityEngine.Random.Range(0, ausgroundnames.Length)];
         }
         else if(val == "India")
         {
-            int num = UnityEngine.Random.Range(0, indiangroundnames.Length);
-            val = indiangroundnames[num];
+            val = indiangroundnames[UnityEngine.Random.Range(0, indiangroundnames.Length)];
         }
         else if(val == "England")
         {
-            int num = UnityEngine.Random.Range(0, englandgroundnames.Length);
-            val = englandgroundnames[num];
+            val = englandgroundnames[UnityEngine.Random.Range(0, englandgroundnames.Length)];
         }
         else if(PlayerPrefs.GetString("myCountryDress")!="nil")
         {
