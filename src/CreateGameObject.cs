@@ -182,16 +182,16 @@ public class CreateGameObject : AllPlayers {
 
         // Holds a team name at first, then is overwritten with a ground name. The home/away choice
         // decides whose country picks the ground.
-        string val= string.Empty;
+        string groundName= string.Empty;
 
 
         if(PlayerPrefs.GetString("currentPlayStatus_ipl") == "home")
         {
-            val = PlayerPrefs.GetString("myTeam");
+            groundName = PlayerPrefs.GetString("myTeam");
         }
         else
         {
-            val = PlayerPrefs.GetString("myOpp");
+            groundName = PlayerPrefs.GetString("myOpp");
         }
 
 
@@ -209,17 +209,17 @@ public class CreateGameObject : AllPlayers {
         {
             if (PlayerPrefs.GetInt(profile_id+"currentYear") % 1 == 0)
             {
-                val = "Australia";
+                groundName = "Australia";
             }
 
             if (PlayerPrefs.GetInt(profile_id + "currentYear") % 2 == 0)
             {
-                val = "India";
+                groundName = "India";
             }
 
             if (PlayerPrefs.GetInt(profile_id + "currentYear") % 3 == 0)
             {
-                val = "England";
+                groundName = "England";
             }
         }
 
@@ -227,21 +227,21 @@ public class CreateGameObject : AllPlayers {
 
         // Turns a country into one of its ground names. Any other team with a country dress that
         // is not "nil" gets the generic division ground.
-        if (val == "Australia")
+        if (groundName == "Australia")
         {
-            val = ausgroundnames[UnityEngine.Random.Range(0, ausgroundnames.Length)];
+            groundName = ausgroundnames[UnityEngine.Random.Range(0, ausgroundnames.Length)];
         }
-        else if(val == "India")
+        else if(groundName == "India")
         {
-            val = indiangroundnames[UnityEngine.Random.Range(0, indiangroundnames.Length)];
+            groundName = indiangroundnames[UnityEngine.Random.Range(0, indiangroundnames.Length)];
         }
-        else if(val == "England")
+        else if(groundName == "England")
         {
-            val = englandgroundnames[UnityEngine.Random.Range(0, englandgroundnames.Length)];
+            groundName = englandgroundnames[UnityEngine.Random.Range(0, englandgroundnames.Length)];
         }
         else if(PlayerPrefs.GetString("myCountryDress")!="nil")
         {
-            val = "divisonground_genral";
+            groundName = "divisonground_genral";
         }
 
 
@@ -256,7 +256,7 @@ public class CreateGameObject : AllPlayers {
         if (PlayerPrefs.GetString(profile_id + "currentresultsetprefab") == "samplematch" ||
             PlayerPrefs.GetString(profile_id + "currentresultsetprefab") == "Practice")
         {
-            val = "divStadium";
+            groundName = "divStadium";
         }
 
         // Only "ipl" and "aus_league" give a type. For other tournaments the winner and runner
@@ -276,12 +276,12 @@ public class CreateGameObject : AllPlayers {
         // the runner stadium. These overrides take priority over every earlier choice.
         if (PlayerPrefs.GetString(profile_id + "currentresultsetprefab") == "winner" && PlayerPrefs.GetString(profile_id + "winner_" + type + "_stadium") !=string.Empty)
         {
-            val = PlayerPrefs.GetString(profile_id + "winner_" + type + "_stadium");
+            groundName = PlayerPrefs.GetString(profile_id + "winner_" + type + "_stadium");
         } else if (PlayerPrefs.GetString(profile_id + "currentresultsetprefab") == "final1" || PlayerPrefs.GetString(profile_id + "currentresultsetprefab") == "final2")
         {
             if (PlayerPrefs.GetString(profile_id + "runner_" + type + "_stadium") != string.Empty)
             {
-                val = PlayerPrefs.GetString(profile_id + "runner_" + type + "_stadium");
+                groundName = PlayerPrefs.GetString(profile_id + "runner_" + type + "_stadium");
             }
         }
 
