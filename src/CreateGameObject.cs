@@ -1821,8 +1821,8 @@ public class CreateGameObject : AllPlayers {
     /// The batsman nearer the wicket the keeper broke is run out.
     /// </summary>
     public void runoutSinario(GameObject keeper) {
-        Vector3 k = keeper.transform.position;
-        bool striker = Vector3.Distance(GameObject.Find("striker").transform.position, k) < Vector3.Distance(GameObject.Find("nonstriker").transform.position, k);
+        Vector3 keeperPos = keeper.transform.position;
+        bool striker = Vector3.Distance(GameObject.Find("striker").transform.position, keeperPos) < Vector3.Distance(GameObject.Find("nonstriker").transform.position, keeperPos);
         gameObject.SendMessage("ChangeBatsman", striker ? "striker" : "nonstriker");
     }
 
