@@ -12,7 +12,7 @@ public class fieldermovementSpeed : MonoBehaviour
 		
 		profile_id_mov = PlayerPrefs.GetString ("Profile_id");
 		
-		float temp = 0.0f;
+		float additionalSpeed = 0.0f;
 		// The key is the profile id followed by "currentTurnament"; a missing key gives an empty
 		// string and so 0.
 		string getCurrentTourney = PlayerPrefs.GetString (profile_id_mov + "currentTurnament");
@@ -22,18 +22,18 @@ public class fieldermovementSpeed : MonoBehaviour
 
 			/* ipl intl fielding speed */
 				case "ipl" :
-						        temp = 1.6f;
+						        additionalSpeed = 1.6f;
 								break;
 		
 			/* aus big bash intl fielding speed */
 				case "aus_league" :
-						        temp = 1.6f;
+						        additionalSpeed = 1.6f;
 								break;
 				
 				
 			/*Sandbox*/
 				case "training" :
-						        temp = 0f;
+						        additionalSpeed = 0f;
 								break;
 				
 			/* division3 speed */
@@ -42,14 +42,14 @@ public class fieldermovementSpeed : MonoBehaviour
 				 case "Div3grouptour":
 				 case "under19div3":
 				 case "Div3grouptour2tm":
-								temp = 0f;
+								additionalSpeed = 0f;
 								break;
 						
 						
 				/* div3 u19 wt20 and wt50 */
 				 case "div3u19wct20":
 				 case "div3u19wct50":
-				 		        temp = 1.2f;
+				 		        additionalSpeed = 1.2f;
 								break;
 						
 						
@@ -58,14 +58,14 @@ public class fieldermovementSpeed : MonoBehaviour
 				 case "Div2nockout":
 				 case "Div2grouptour":
 				 case "Div2grouptour2tm":
-						        temp = 0.6f;
+						        additionalSpeed = 0.6f;
 								break;
 						
 						
 				/* div2 u19 wt20 and wt50 */
 				 case "div2u19wct20":
 				 case "div2u19wct50":
-						        temp = 1.2f;
+						        additionalSpeed = 1.2f;
 								break;
 						
 			/* div1 speed */
@@ -73,14 +73,14 @@ public class fieldermovementSpeed : MonoBehaviour
 				 case "Div1nockout":
 				 case "Div1grouptour":
 				 case "Div1grouptour2tm":
-						        temp = 1f;
+						        additionalSpeed = 1f;
 								break;
 						
 						
 				/* div1 u19 wt20 and wt50 */
 				 case "div1u19wct20":
 				 case "div1u19wct50":
-						        temp = 1.2f;
+						        additionalSpeed = 1.2f;
 								break;
 
 		/* league and national match fielding speed more*/
@@ -89,7 +89,7 @@ public class fieldermovementSpeed : MonoBehaviour
 					case "leaguematch":
 				 case "leaugematch":
 						
-						        temp = 1.2f;
+						        additionalSpeed = 1.2f;
 								break;
 						
 						
@@ -99,13 +99,13 @@ public class fieldermovementSpeed : MonoBehaviour
 							case "state2Group":
 							case "statetriserius":
 
-						       temp = 1.2f;
+						       additionalSpeed = 1.2f;
 								break;
 						
 				/* t20 wt20 and ODI worlcup speed*/
 							case "stateworldcupt20":
 							case "stateworldcupt50":
-								temp = 1.2f;
+								additionalSpeed = 1.2f;
 								break;
 			
 			/* National management speed*/
@@ -128,13 +128,13 @@ public class fieldermovementSpeed : MonoBehaviour
 					 case "nationworldcupt20" :
 					 case "nationworldcupt50" :
 					
-					temp = 1.3f;
+					additionalSpeed = 1.3f;
 					break;
 		
 		}
 		
 		
-		return temp;
+		return additionalSpeed;
 	}
 	
 	
