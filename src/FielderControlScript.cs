@@ -97,7 +97,7 @@ public class FielderControlScript : fieldermovementSpeed
 			}
 		}
 		Fielder_Ball.GetComponent<Renderer>().enabled=false;
-		((Collider)gameObject.transform.GetComponent<Collider> ()).enabled = true;
+		gameObject.transform.GetComponent<Collider> ().enabled = true;
 		// Run speed is random per fielder: 8.2 plus a whole number from 0 to 2 (integer division
 		// by 100), plus the extra speed; for example 8.2 + 2 gives 10.2.
 		move_Speed=8.2f+((UnityEngine.Random.Range(0,300))/100)+addAditionalSpeed ();
@@ -108,7 +108,7 @@ public class FielderControlScript : fieldermovementSpeed
 		// SendMessage on a coroutine name starts the coroutine, so this sets backtoStump after one
 		// second.
 		gameObject.SendMessage ("GobacktoStump");
-		((Collider)gameObject.GetComponent<Rigidbody> ().GetComponent<BoxCollider> ()).isTrigger=true;
+		gameObject.GetComponent<Rigidbody> ().GetComponent<BoxCollider> ().isTrigger=true;
 		if(GameObject.Find("Wicket Keeper"))
 			Keeper=GameObject.Find("Wicket Keeper");
 		
