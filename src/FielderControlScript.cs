@@ -120,9 +120,9 @@ public class FielderControlScript : fieldermovementSpeed
 		{
 			if(GameObject.Find("bowlerside"))
 			{
-				GameObject g=GameObject.Find("bowlerside");
-				g.SetActive(false);
-				g.SetActive(true);
+				GameObject bowlerSide=GameObject.Find("bowlerside");
+				bowlerSide.SetActive(false);
+				bowlerSide.SetActive(true);
 			}
 			Keeper.GetComponent<keeperanim>().MoveKeeper(true);
 		}
@@ -176,7 +176,7 @@ public class FielderControlScript : fieldermovementSpeed
 	public void setFielderName(string val=null)
 	{
 		playerName=val;
-		string[] strARR=new string[]{
+		string[] slipPositions=new string[]{
 			"spin_slip1st",
 			"spin_legSlip1",
 			"spin_legSlip2",
@@ -194,9 +194,9 @@ public class FielderControlScript : fieldermovementSpeed
 			"Fast_slip8th",
 			"Fast_slip9th"
 		};
-		for(int i=0;i<strARR.Length;i++)
+		for(int i=0;i<slipPositions.Length;i++)
 		{
-			if(gameObject.name==strARR[i])
+			if(gameObject.name==slipPositions[i])
 			{
 				isSlipChk=true;
 				break;
@@ -1101,29 +1101,29 @@ public class FielderControlScript : fieldermovementSpeed
 			// sample and the look target stays at the origin until the next step.
 			if(ballxpos!=0f || ballzpos!=0f)
 			{
-				float p1=Vector3.Distance(gameObject.transform.position, new Vector3(ballxpos, 0, ballzpos));
-				float p2=Vector3.Distance(gameObject.transform.position, new Vector3(ball.transform.position.x, 0, ball.transform.position.z));
-				distDeff=p1-p2;
+				float lastBallDist=Vector3.Distance(gameObject.transform.position, new Vector3(ballxpos, 0, ballzpos));
+				float ballDist=Vector3.Distance(gameObject.transform.position, new Vector3(ball.transform.position.x, 0, ball.transform.position.z));
+				distDeff=lastBallDist-ballDist;
 				if(distDeff<0f)
 					distDeff=distDeff*-1;
 				
 				// Predicts where the ball will be: distDeff is how far the ball moved this step
 				// toward or away from the fielder, so diff scales the ball's last step into a
-				// lead. Example: p2=20 and distDeff=0.5 give diff=1.0085*20/0.5=40.34 steps ahead.
+				// lead. Example: ballDist=20 and distDeff=0.5 give diff=1.0085*20/0.5=40.34 steps ahead.
 				// A distDeff of zero yields an infinite diff; the fallback below replaces it.
-				float diff=(1.0085f*p2)/distDeff;
+				float diff=(1.0085f*ballDist)/distDeff;
 				if(ball.transform.position.y>1.0f)
 				{
 					if(Vector3.Distance(gameObject.transform.position, new Vector3(0, 0, 0))>50.0f)
 					{
-						diff=(1.0585f*p2)/distDeff;
+						diff=(1.0585f*ballDist)/distDeff;
 					}
 					else if(Vector3.Distance(gameObject.transform.position, new Vector3(0, 0, 0))>35.0f)
 					{
-						diff=(1.0285f*p2)/distDeff;
+						diff=(1.0285f*ballDist)/distDeff;
 					}
 					else
-					diff=(1.0085f*p2)/distDeff;
+					diff=(1.0085f*ballDist)/distDeff;
 				}
 				else
 				{
@@ -1136,10 +1136,10 @@ public class FielderControlScript : fieldermovementSpeed
 					else
 					if(Vector3.Distance(gameObject.transform.position, new Vector3(0, 0, 0))>50.0f)
 					{
-						diff=(1.0285f*p2)/distDeff;
+						diff=(1.0285f*ballDist)/distDeff;
 					}
 					else
-					diff=(1.0088f*p2)/distDeff;
+					diff=(1.0088f*ballDist)/distDeff;
 				}
 				// A ball higher than 3 units stays in the air longer, so the lead grows by 20
 				// percent; for example a diff of 40 becomes 48.
