@@ -4,18 +4,18 @@ using System.Collections;
 public class fielderActivater : MonoBehaviour {
 	public GameObject controller;
 	public GameObject[] fieldColiderArray;
-	private int val;
+	private int fielderCount;
 	private string[] fieldArray=new string[500];
 	private bool isCallActivate;
 	void OnEnable(){
-		val=0;
+		fielderCount=0;
 		isCallActivate=false;
 	}
 	public void resetAll(){
 		// The collider is off while the object is toggled and only turned back on after the state
 		// is cleared.
 		gameObject.GetComponent<SphereCollider>().enabled=false;
-		val=0;
+		fielderCount=0;
 		gameObject.SetActive(false);
 		gameObject.SetActive(true);
 		isCallActivate=false;
@@ -30,13 +30,13 @@ public class fielderActivater : MonoBehaviour {
 				GameObject.Find("Bowl").SendMessage("trytoChangeWK");
 			}
 		}
-		else if(val<499 && other.gameObject.tag=="Fielder"){
+		else if(fielderCount<499 && other.gameObject.tag=="Fielder"){
 			// Outside the bowler side zone, a fielder named "Bowl" is never recorded.
 			if (gameObject.name!="bowlerside" && other.gameObject.name=="Bowl"){
 				return;
 			}
-			fieldArray[val]=other.gameObject.name;
-			val++;
+			fieldArray[fielderCount]=other.gameObject.name;
+			fielderCount++;
 
 		}
 	}	
@@ -48,8 +48,8 @@ public class fielderActivater : MonoBehaviour {
 				}
 			}
 			else if (gameObject.name =="batsmanside"){
-		 		string[] newField=new string[val];
-				for(int i=0;i<val;i++){
+		 		string[] newField=new string[fielderCount];
+				for(int i=0;i<fielderCount;i++){
 					newField[i]=fieldArray[i];
 				}
 				controller.GetComponent<FielderCreation>().DeActivateFielder_Selected(newField);
@@ -61,9 +61,9 @@ public class fielderActivater : MonoBehaviour {
 		if (gameObject.name=="bowlerside")
 			yield return new WaitForSeconds(0.5f);
 
-		if (val>0){
-			string[] newField=new string[val];
-			for(int i=0;i<val;i++){
+		if (fielderCount>0){
+			string[] newField=new string[fielderCount];
+			for(int i=0;i<fielderCount;i++){
 				newField[i]=fieldArray[i];
 			}
 			controller.GetComponent<FielderCreation>().ActivateFielder(newField);
@@ -75,16 +75,16 @@ public class fielderActivater : MonoBehaviour {
 			}
 		}
 	}
-	public void ActivateFrom_Other(string val_activater){
+	public void ActivateFrom_Other(string activaterName){
 		// Each zone answers at most once until OnEnable or resetAll clears the flag, which ends
 		// the spread across neighbours.
 		if (isCallActivate){
 			return;
 		}
 		isCallActivate=true;
-		if (val>0){
-			string[] newField=new string[val];
-			for(int i=0;i<val;i++){
+		if (fielderCount>0){
+			string[] newField=new string[fielderCount];
+			for(int i=0;i<fielderCount;i++){
 				newField[i]=fieldArray[i];
 			}
 			controller.GetComponent<FielderCreation>().ActivateFielder(newField);
@@ -92,7 +92,7 @@ public class fielderActivater : MonoBehaviour {
 		else {
 			for(int i=0;i<fieldColiderArray.Length;i++){
 				// The zone that made the request is skipped.
-				if (fieldColiderArray[i].name!=val_activater){
+				if (fieldColiderArray[i].name!=activaterName){
 					fieldColiderArray[i].GetComponent<fielderActivater>().ActivateFrom_Other(gameObject.name);
 				}
 			}
