@@ -114,17 +114,17 @@ public class keeperanim : MonoBehaviour {
 		if(!anim.GetCurrentAnimatorStateInfo(0).IsName("keeperMove"))
 		{
 			iskeeper_move=false;
-			Vector3 ap=gameObject.transform.position;
-			Vector3 bp=colliderForCatch.transform.position;
+			Vector3 keeperPos=gameObject.transform.position;
+			Vector3 colliderPos=colliderForCatch.transform.position;
 				if(kepermove_blend==1)
 				{
-					gameObject.transform.position=new Vector3(ap.x, ap.y, ap.z-0.4f);
-					colliderForCatch.transform.position=new Vector3(bp.x, bp.y, bp.z-0.4f);
+					gameObject.transform.position=new Vector3(keeperPos.x, keeperPos.y, keeperPos.z-0.4f);
+					colliderForCatch.transform.position=new Vector3(colliderPos.x, colliderPos.y, colliderPos.z-0.4f);
 				}
 				else
 				{
-					gameObject.transform.position=new Vector3(ap.x, ap.y, ap.z+0.4f);
-					colliderForCatch.transform.position=new Vector3(bp.x, bp.y, bp.z+0.4f);
+					gameObject.transform.position=new Vector3(keeperPos.x, keeperPos.y, keeperPos.z+0.4f);
+					colliderForCatch.transform.position=new Vector3(colliderPos.x, colliderPos.y, colliderPos.z+0.4f);
 				}
 		}
 		}
@@ -147,31 +147,31 @@ public class keeperanim : MonoBehaviour {
 			// compares x and y only, so z is ignored here.
 			if((Vector2.Distance(gameObject.transform.position, ballObj.transform.position)>0.5f))
 			{
-				// ww is the x line the keeper runs back to. It is 9.45 when the ball is beyond x
+				// runBackX is the x line the keeper runs back to. It is 9.45 when the ball is beyond x
 				// 9.5 and 10.35 otherwise, and 10.85 overrides both when the ball's z is within
 				// (-4, 4).
-				float ww=0;
+				float runBackX=0;
 				if(ballObj.transform.position.x>9.5f)
 				{
-					ww=9.45f;
+					runBackX=9.45f;
 				}
 				else
 				{
-					ww=10.35f;
+					runBackX=10.35f;
 				}
 
 				if(ballObj.transform.position.z<4 && ballObj.transform.position.z>-4)
 				{
-					ww=10.85f;
+					runBackX=10.85f;
 				}
 					
 				if(ballObj.transform.position.z>2f)
 				{
-				if(gameObject.transform.position.x>ww && !stop_run_look)
+				if(gameObject.transform.position.x>runBackX && !stop_run_look)
 				{
 					isRunAct=true;
 					KeeperAnimation("keeperrun");
-					gameObject.transform.LookAt(new Vector3(ww, 0, -0.75f));
+					gameObject.transform.LookAt(new Vector3(runBackX, 0, -0.75f));
 					gameObject.transform.Translate(Vector3.forward*Time.deltaTime*12);
 				}
 				else
@@ -182,11 +182,11 @@ public class keeperanim : MonoBehaviour {
 				}
 				else if(ballObj.transform.position.z<-2 && !stop_run_look)
 				{
-					if(gameObject.transform.position.x>ww)
+					if(gameObject.transform.position.x>runBackX)
 					{
 						isRunAct=true;
 						KeeperAnimation("keeperrun");
-						gameObject.transform.LookAt(new Vector3(ww, 0, 0.75f));
+						gameObject.transform.LookAt(new Vector3(runBackX, 0, 0.75f));
 						gameObject.transform.Translate(Vector3.forward*Time.deltaTime*12);
 					}
 					else
@@ -199,13 +199,13 @@ public class keeperanim : MonoBehaviour {
 				{
 					isRunAct=true;
 					KeeperAnimation("keeperrun");
-					gameObject.transform.LookAt(new Vector3(ww, 0, 0.01f));
+					gameObject.transform.LookAt(new Vector3(runBackX, 0, 0.01f));
 					gameObject.transform.Translate(Vector3.forward*Time.deltaTime*12);
 				}
-				else if(gameObject.transform.position.x>ww && !stop_run_look && isRunAct)
+				else if(gameObject.transform.position.x>runBackX && !stop_run_look && isRunAct)
 				{
 					KeeperAnimation("keeperrun");
-					gameObject.transform.LookAt(new Vector3(ww, 0, 0.01f));
+					gameObject.transform.LookAt(new Vector3(runBackX, 0, 0.01f));
 					gameObject.transform.Translate(Vector3.forward*Time.deltaTime*12);
 				}
 				else
@@ -440,14 +440,14 @@ public class keeperanim : MonoBehaviour {
 
 				try
 				{
-					Vector3 bp=colliderForCatch.transform.position;
+					Vector3 colliderPos=colliderForCatch.transform.position;
 					if(kepermove_blend==1)
 					{
-						colliderForCatch.transform.position=new Vector3(bp.x, bp.y, bp.z-0.4f);
+						colliderForCatch.transform.position=new Vector3(colliderPos.x, colliderPos.y, colliderPos.z-0.4f);
 					}
 					else
 					{
-						colliderForCatch.transform.position=new Vector3(bp.x, bp.y, bp.z+0.4f);
+						colliderForCatch.transform.position=new Vector3(colliderPos.x, colliderPos.y, colliderPos.z+0.4f);
 					}
 				}
 				catch(System.Exception e){
@@ -889,9 +889,9 @@ public class keeperanim : MonoBehaviour {
 		}
 	}
 
-	public void StartMovement(GameObject obj)
+	public void StartMovement(GameObject ball)
 	{
-		ballObj=obj;
+		ballObj=ball;
 	}
 	public void bowling_type(string bowl_name)
 	{
