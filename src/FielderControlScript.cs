@@ -1509,8 +1509,8 @@ public class FielderControlScript : fieldermovementSpeed
 		yield return new WaitForSeconds(3);
 		Control.SendMessage("ResetAll");
 	}
-	private void fielderNoballreceiver(bool valr)
+	private void fielderNoballreceiver(bool isNoball)
 	{
-		noballyes=valr;
+		noballyes=isNoball;
 	}
 }
