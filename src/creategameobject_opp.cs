@@ -229,7 +229,7 @@ public class creategameobject_opp : MonoBehaviour {
 				canvas_active_state(false);
 				logo_Canvas.GetComponent<removeCanvas_blocker>().blockAll_fewSec();
 				gameObject.SendMessage("startFlashCam");
-				skip_obj = Instantiate(umpireentryprefab) as GameObject;
+				skip_obj = Instantiate(umpireentryprefab);
 				// The short wait lets the instantiated prefab initialise before it receives its
 				// return callback.
 				yield return new WaitForSeconds(0.01f);
@@ -242,7 +242,7 @@ public class creategameobject_opp : MonoBehaviour {
 				canvas_active_state(false);
 				logo_Canvas.GetComponent<removeCanvas_blocker>().blockAll_fewSec();
 				gameObject.SendMessage("startFlashCam");
-				skip_obj = Instantiate(umpireentryprefab) as GameObject;
+				skip_obj = Instantiate(umpireentryprefab);
 				yield return new WaitForSeconds(0.01f);
 				skip_obj.SendMessage("returnFunction","playAfterUmpireEntry");
 				Sound_Obj.SendMessage("PlayEffect","croud_entry");
@@ -281,7 +281,7 @@ public class creategameobject_opp : MonoBehaviour {
 				break;
 			}
 			skip_btn.SetActive(true);
-			skip_obj = Instantiate(batsmanentryprefab)as GameObject;
+			skip_obj = Instantiate(batsmanentryprefab);
 			skip_btn.SendMessage("skipObj",skip_obj);
 			skip_obj.SendMessage("skipbtn",skip_btn);
 			yield return new WaitForSeconds(0.002f);
@@ -297,7 +297,7 @@ public class creategameobject_opp : MonoBehaviour {
 				canvas_active_state(false);	
 				cutsceneRuneState(true);
 				Sound_Obj.SendMessage("PlayEffect","croud_entry");
-				skip_obj = Instantiate(Resources.Load("Prefabs/fielder_sa_wkCele") as GameObject)as GameObject;
+				skip_obj = Instantiate(Resources.Load("Prefabs/fielder_sa_wkCele") as GameObject);
 				gameObject.SendMessage("changeFielderDress",skip_obj);
 				if (GameObject.Find ("Gamestart")) {
 					GameObject.Find ("Gamestart").SetActive (false);
@@ -327,7 +327,7 @@ public class creategameobject_opp : MonoBehaviour {
 				}
 				canvas_active_state(false);
 				skip_btn.SetActive(true);
-			skip_obj = Instantiate(fiftyprefab)as GameObject;
+			skip_obj = Instantiate(fiftyprefab);
 			yield return new WaitForSeconds(0.002f);
 				skip_btn.SendMessage("skipObj",skip_obj);
 				skip_obj.SendMessage("skipbtn",skip_btn);
@@ -349,7 +349,7 @@ public class creategameobject_opp : MonoBehaviour {
 				skip_btn.SetActive (true);
 				canvas_active_state (false);
 
-			skip_obj = Instantiate (hundredprefab)as GameObject;
+			skip_obj = Instantiate (hundredprefab);
 				yield return new WaitForSeconds (0.002f);
 				skip_btn.SendMessage ("skipObj", skip_obj);
 				skip_obj.SendMessage ("skipbtn", skip_btn);
@@ -375,7 +375,7 @@ public class creategameobject_opp : MonoBehaviour {
 				partnership_Show.SetActive (true);
 				gameObject.SendMessage ("waititmefordetailload", partnership_Show);
 				skip_btn.SetActive (false);
-				skip_obj = Instantiate (partnershipPrefab)as GameObject;
+				skip_obj = Instantiate (partnershipPrefab);
 				if (PlayerPrefs.GetString ("myCountryDress") != "nil") {
 					gameObject.SendMessage ("changeCountryTexture", skip_obj);
 				} else {
@@ -415,7 +415,7 @@ public class creategameobject_opp : MonoBehaviour {
 				Sound_Obj.SendMessage ("PlayEffect", "wave");
 				// setting ui params
 				canvas_active_state(true);
-				overendplayer = Instantiate(overendprefab)as GameObject;
+				overendplayer = Instantiate(overendprefab);
 				yield return new WaitForSeconds(0.01f);
 				// The canvas is enabled again after the prefab exists. canvas_active_state forces
 				// it on whenever "overend(Clone)" is present.
@@ -434,7 +434,7 @@ public class creategameobject_opp : MonoBehaviour {
 				canvas_active_state(false);
 				yield return new WaitForSeconds(0);
 				skip_btn.SetActive(true);
-				skip_obj = Instantiate(bowlerwarmup)as GameObject;
+				skip_obj = Instantiate(bowlerwarmup);
 				skip_btn.SendMessage("skipObj",skip_obj);
 				skip_obj.SendMessage("skipbtn",skip_btn);
 			yield return new WaitForSeconds(0);
@@ -597,7 +597,7 @@ public class creategameobject_opp : MonoBehaviour {
 		
 			Destroy (stump_dup);
 		}
-		stump_dup =Instantiate(stumbs)as GameObject;
+		stump_dup =Instantiate(stumbs);
 		stump_dup.transform.position = new Vector3 (1000,1000,1000);
 	}
 	public void show_dup_stump(){
