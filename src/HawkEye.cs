@@ -105,7 +105,7 @@ public void resetHawkEye(){
                 if (value.Count >= 2) {
 
                     // One marker ball is moved along the segments as they are drawn, 0.02 s apart.
-                    GameObject newHawkBall = Instantiate(ball_show) as GameObject;
+                    GameObject newHawkBall = Instantiate(ball_show);
                     newHawkBall.name = "HawkEye_child";
                     newHawkBall.transform.parent = _parent.transform;
 
@@ -184,7 +184,7 @@ public void resetHawkEye(){
 
                 if (store_inn1[j].Count >= 2) {
 
-                    GameObject newHawkBall = Instantiate(ball_show) as GameObject;
+                    GameObject newHawkBall = Instantiate(ball_show);
                     newHawkBall.name = "HawkEye_child";
                     newHawkBall.transform.parent = _parent.transform;
 
