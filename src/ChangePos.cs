@@ -460,14 +460,14 @@ public class ChangePos : MonoBehaviour {
 	public void Generatebattingai(){
 		string randomanim = string.Empty;
 		bool cond = false;
-		double XX= transform.position.x;
-		double YY = transform.position.z;
+		double posX= transform.position.x;
+		double posZ = transform.position.z;
 		// z is mirrored for non-right batsmen so one set of regions serves both hands.
 		if(batsmentype.ToLower() != "right"){
-			YY = YY*(-1);
+			posZ = posZ*(-1);
 		}
-		if(XX>=6 && XX<=10 && YY<=0.058f && YY>=-0.541f){
-			if(XX>7){
+		if(posX>=6 && posX<=10 && posZ<=0.058f && posZ>=-0.541f){
+			if(posX>7){
 				randomanim="Filck_n_f";
 				if(bowler_type !="fast" && bowler_type != "medium"){
 					randomanim="Sweep_n_f";
@@ -475,30 +475,30 @@ public class ChangePos : MonoBehaviour {
 			}else{
 				randomanim="Filck_n_b";
 			}
-		}else if(XX>=3.643f && XX <= 8.831f && YY >= -0.99f && YY<=-0.41f){
+		}else if(posX>=3.643f && posX <= 8.831f && posZ >= -0.99f && posZ<=-0.41f){
 			randomanim="Pull_n_b";
-		}else if(XX>=3.512f && XX <= 7.04f && YY >= -0.46f && YY<=0.145f){
+		}else if(posX>=3.512f && posX <= 7.04f && posZ >= -0.46f && posZ<=0.145f){
 			randomanim="Pull_n_b";
-		}else if(XX>=1 && XX<=3.76f && YY>=-0.931f && YY<=0.693f){
+		}else if(posX>=1 && posX<=3.76f && posZ>=-0.931f && posZ<=0.693f){
 			randomanim="Hook_n_b";
 			if(bowler_type !="fast" && bowler_type != "medium"){
 				randomanim = "Pull_n_b";
 			}
-		}else if(XX>= 3.75 && XX <= 7.651f && YY >=-0.0931f && YY <= 0.452f){
+		}else if(posX>= 3.75 && posX <= 7.651f && posZ >=-0.0931f && posZ <= 0.452f){
 			randomanim = "Ondrive_n_b";
-		}else if(XX<=9.602f && XX>=7.525f && YY>=-0.0931f && YY<=0.491f){
+		}else if(posX<=9.602f && posX>=7.525f && posZ>=-0.0931f && posZ<=0.491f){
 			randomanim = "striaghtdrive_n_f";
-			if(XX<8.5){
+			if(posX<8.5){
 				randomanim="striaghtdrive_n_b";
 			}
-		}else if(XX <= 10.2f && XX >= 8.52f && YY >= 0.321f && YY <= 1.153f){
+		}else if(posX <= 10.2f && posX >= 8.52f && posZ >= 0.321f && posZ <= 1.153f){
 			randomanim = "forntfotsqd_n";
-		}else if(XX >= 4.01f && XX <=8.574f && YY >= 0.28f && YY <= 1.153f){
+		}else if(posX >= 4.01f && posX <=8.574f && posZ >= 0.28f && posZ <= 1.153f){
 			randomanim = "coverdrive_n_f";
-			if(XX<4.5){
+			if(posX<4.5){
 				randomanim = "coverdrive_n_b";
 			}
-		}else if(XX >= 1 && XX <= 4.01f && YY >= 0.28f && YY <=1.153f){
+		}else if(posX >= 1 && posX <= 4.01f && posZ >= 0.28f && posZ <=1.153f){
 			randomanim = "forntfotsqd_n";
 				// Random.Range(0,10) gives 0..9, so values 6 to 9 switch to Hook, a 4 in 10
 				// chance.
@@ -507,10 +507,10 @@ public class ChangePos : MonoBehaviour {
 				}
 		}else{
 			cond=true;
-			if(YY>0.99f){
+			if(posZ>0.99f){
 				GameObject.Find("striker").SendMessage("AnimType","frontfotwloff");
 			}
-			if(YY < -0.99f){
+			if(posZ < -0.99f){
 				GameObject.Find("striker").SendMessage("AnimType","frontfotwlleg");
 			}
 		}
