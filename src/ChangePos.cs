@@ -459,7 +459,7 @@ public class ChangePos : MonoBehaviour {
 	/// </summary>
 	public void Generatebattingai(){
 		string randomanim = string.Empty;
-		bool cond = false;
+		bool outsideRegions = false;
 		double posX= transform.position.x;
 		double posZ = transform.position.z;
 		// z is mirrored for non-right batsmen so one set of regions serves both hands.
@@ -506,7 +506,7 @@ public class ChangePos : MonoBehaviour {
 					randomanim = "Hook_n_b";
 				}
 		}else{
-			cond=true;
+			outsideRegions=true;
 			if(posZ>0.99f){
 				GameObject.Find("striker").SendMessage("AnimType","frontfotwloff");
 			}
@@ -514,7 +514,7 @@ public class ChangePos : MonoBehaviour {
 				GameObject.Find("striker").SendMessage("AnimType","frontfotwlleg");
 			}
 		}
-		if(!cond){
+		if(!outsideRegions){
 			// Values 9..19 out of 0..19 swap "_n" for "_a", an 11 in 20 chance.
 			if(Random.Range(0, 20)>8){
 				randomanim = randomanim.Replace("_n", "_a");
