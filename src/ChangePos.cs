@@ -281,9 +281,9 @@ public class ChangePos : MonoBehaviour {
 		RandZ=Random.Range(maxZ, minZ);
 		// A stored shot choice overrides the random point with a fixed spot. Any other value
 		// redraws from the same box.
-		string choosedFans = PlayerPrefs.GetString("unlockShort");
-		if(choosedFans != null){
-			switch(choosedFans){
+		string chosenShot = PlayerPrefs.GetString("unlockShort");
+		if(chosenShot != null){
+			switch(chosenShot){
 			case "hcptr":
 				RandX = 7.55f;
 				RandZ = 0.22f;
