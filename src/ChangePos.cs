@@ -399,11 +399,11 @@ public class ChangePos : MonoBehaviour {
 	/// Hands the current batsman type, bounce (x) and swing (z) to the ball object that asks for
 	/// them.
 	/// </summary>
-	void GetBatsmenType(GameObject value)
+	void GetBatsmenType(GameObject ball)
 	{
-		value.SendMessage("Batsmentype", batsmentype);
-		value.SendMessage("SetBounce", RandX);
-		value.SendMessage("SetSwing", RandZ);
+		ball.SendMessage("Batsmentype", batsmentype);
+		ball.SendMessage("SetBounce", RandX);
+		ball.SendMessage("SetSwing", RandZ);
 	}
 	void RendEnable()
 	{
