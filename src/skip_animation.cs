@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class skip_animation : MonoBehaviour
 {
-	private GameObject Obj;
+	private GameObject cutsceneObj;
 
-	public void skipObj(GameObject val)
+	public void skipObj(GameObject cutscene)
 	{
-		Obj=val;
+		cutsceneObj=cutscene;
 	}
 	void Update () 
 	{
@@ -29,9 +29,9 @@ public class skip_animation : MonoBehaviour
 				GameObject.Find("buttonBlocker").GetComponent<removeCanvas_blocker>().removeCanvas();
 			}
 		}
-		if(Obj)
+		if(cutsceneObj)
 		{
-			Obj.SendMessage("skipAnimation");
+			cutsceneObj.SendMessage("skipAnimation");
 		}
 		// Each of these looks up the current control object, which must exist or Find returns null
 		// and the call throws.
