@@ -54,13 +54,13 @@ public class wagonwheelStorage : MonoBehaviour
     /// Draws one time per completed tracking; isReadytoDraw is cleared first, so repeat calls do
     /// nothing until a new track ends. Zero or negative runs draw nothing.
     /// </summary>
-    public void DrawWagon(int val){
+    public void DrawWagon(int runs){
         if(!isReadytoDraw)
         return;
 
         isReadytoDraw=false;
 
-         if(val>0){
+         if(runs>0){
             if(value.Count<=0){
                 return;
             }
@@ -82,19 +82,19 @@ public class wagonwheelStorage : MonoBehaviour
                     LineRenderer lineObjRend = lineObj.GetComponent<LineRenderer>();
 
                     lineObjRend.SetWidth(0.25f, 0.25f);
-                    if (val == 6) {
+                    if (runs == 6) {
 
                         lineObjRend.material = mat_6;
 
-                    } else if (val == 4) {
+                    } else if (runs == 4) {
 
                         lineObjRend.material = mat_4;
 
-                    } else if (val == 3) {
+                    } else if (runs == 3) {
 
                         lineObjRend.material = mat_3;
 
-                    } else if (val == 2) {
+                    } else if (runs == 2) {
 
                         lineObjRend.material = mat_2;
 
