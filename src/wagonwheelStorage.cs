@@ -31,10 +31,10 @@ public class wagonwheelStorage : MonoBehaviour
 
     private int current_Inns = 1;
 
-    public void startWagonWheel(GameObject Obj){
+    public void startWagonWheel(GameObject ballObj){
         _parent.SetActive(false);
         isTrackWagon=true;
-        ball=Obj;
+        ball=ballObj;
         value=new List<Vector3>();
         gameObject.SendMessage("startTrack");
     }
