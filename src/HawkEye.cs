@@ -41,10 +41,10 @@ public void resetHawkEye(){
     /// Begins a fresh position list; startTrack is a coroutine reached through SendMessage and
     /// samples until endHawk clears isTrackHawk.
     /// </summary>
-    public void startHawk(GameObject Obj){
+    public void startHawk(GameObject ballObj){
         _parent.SetActive(false);
         isTrackHawk=true;
-        ball=Obj;
+        ball=ballObj;
         value=new List<Vector3>();
         gameObject.SendMessage("startTrack");
         isDraw=false;
