@@ -16,7 +16,7 @@ public class PracticsControl : MonoBehaviour
     public GameObject joystick;
 
     public RuntimeAnimatorController bat_anim,bat_anim_left, bowl_anim,bowl_anim_spin,keep_anim;
-    Vector3 pos,ball_pos;
+    Vector3 camera_pos,ball_pos;
     public Vector3[] randompos;
     public GameObject ball_pointer_pos;
     public GameObject start_btn;
@@ -29,7 +29,7 @@ public class PracticsControl : MonoBehaviour
     public GameObject gameplay_pannel,finalpannel;
     bool isFast=true;
     void Start () {
-        pos = cameramover.transform.position;
+        camera_pos = cameramover.transform.position;
         ball_pos=ball.transform.position;
         ResetSceene();
     }
@@ -101,7 +101,7 @@ public class PracticsControl : MonoBehaviour
         wicketkeeper.transform.LookAt(new Vector3(0,0,0));
         wicketkeeper.SetActive(false);
         wicketkeeper.AddComponent<practiceKeeper>();
-         cameramover.transform.position = pos;
+         cameramover.transform.position = camera_pos;
          ball.GetComponent<Rigidbody>().angularVelocity = new Vector3(0, 0, 0);
         ball.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 0);
         ball.GetComponent<Rigidbody>().isKinematic = true;
