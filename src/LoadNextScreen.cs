@@ -105,16 +105,13 @@ public class LoadNextScreen : LoadingChanger
 			if (val == "australia") {
 				// Random.Range with ints excludes the upper bound, so 0..7 reaches all eight
 				// Australian grounds.
-				int randval = Random.Range (0, 8);
-				val = ausgroundnames [randval];
+				val = ausgroundnames [Random.Range (0, ausgroundnames.Length)];
 			} else if (val == "india") {
 				// Upper bound 10 reaches indices 0..9, all ten Indian grounds.
-				int randval = Random.Range (0, 10);
-				val = indiangroundnames [randval];
+				val = indiangroundnames [Random.Range (0, indiangroundnames.Length)];
 			} else if (val == "england") {
 				// Upper bound 5 reaches indices 0..4, all five English grounds.
-				int randval = Random.Range (0, 5);
-				val = englandgroundnames [randval];
+				val = englandgroundnames [Random.Range (0, englandgroundnames.Length)];
 			} else if (PlayerPrefs.GetString ("myCountryDress") != "nil" || PlayerPrefs.GetString ("isStatematch") == "y") {
 				val = "general";
 			} else if (PlayerPrefs.GetString (profile_id + "currentTurnament") != "ipl" && PlayerPrefs.GetString (profile_id + "currentTurnament") != "aus_league") {
