@@ -55,67 +55,67 @@ public class LoadNextScreen : LoadingChanger
 		// it is destroyed there, so it must still exist when Start runs.
 		gamedetail.SendMessage ("GetNextScreen", this.gameObject);
 	}
-	IEnumerator LoadNextScreenName (string val)
+	IEnumerator LoadNextScreenName (string scenename)
 	{
 		Destroy (gamedetail);
 		DontDestroyOnLoad (root);
 		DontDestroyOnLoad (this.gameObject);
 
 		// An empty target falls back to the profile screen.
-		if (val == string.Empty)
-			val = "profileScreen";
+		if (scenename == string.Empty)
+			scenename = "profileScreen";
 
-		currentscreen=val;
+		currentscreen=scenename;
 
 		// Menus get 2 extra seconds on the 5-second base; matches get 17 extra, so the bar fills
 		// over 7 or 22 seconds.
-		if (val != "playgame" && val != "nightgame")
+		if (scenename != "playgame" && scenename != "nightgame")
 			load_Time += 2;
 		else {
 			load_Time += 17;
 			// Starting value only; every branch below may replace it with a stadium scene name.
-			val = "general";
+			scenename = "general";
 			
 
 			if (PlayerPrefs.GetString ("currentPlayStatus_ipl") == "home") {
-				val = PlayerPrefs.GetString ("myTeam").ToLower ();
+				scenename = PlayerPrefs.GetString ("myTeam").ToLower ();
 			}  else { 
-				val = PlayerPrefs.GetString ("myOpp").ToLower ();
+				scenename = PlayerPrefs.GetString ("myOpp").ToLower ();
 			}
 			if (PlayerPrefs.GetString (profile_id + "currentTurnament") == "div1u19wct20" || PlayerPrefs.GetString (profile_id + "currentTurnament") == "div2u19wct20" || PlayerPrefs.GetString (profile_id + "currentTurnament") == "div3u19wct20" || PlayerPrefs.GetString (profile_id + "currentTurnament") == "nationworldcupt20") {
 				// Any integer modulo 1 is 0, so Australia always wins this test; later tests
 				// override it. Year 6 ends as England, year 4 as India, year 5 as Australia.
 				if (PlayerPrefs.GetInt (profile_id + "currentYear") % 1 == 0) {
-					val = "australia";
+					scenename = "australia";
 				}
 				if (PlayerPrefs.GetInt (profile_id + "currentYear") % 2 == 0) {
-					val = "india";
+					scenename = "india";
 				}
 				if (PlayerPrefs.GetInt (profile_id + "currentYear") % 3 == 0) {
-					val = "england";
+					scenename = "england";
 				}
 			}
 
 			// State matches pick the stadium by the player's country, overriding the tournament
 			// choice.
 			if (PlayerPrefs.GetString ("isStatematch") == "y") {
-				val = PlayerPrefs.GetString (profile_id + "player_Country").ToLower ();
+				scenename = PlayerPrefs.GetString (profile_id + "player_Country").ToLower ();
 			}
 
-			if (val == "australia") {
+			if (scenename == "australia") {
 				// Random.Range with ints excludes the upper bound, so 0..7 reaches all eight
 				// Australian grounds.
-				val = ausgroundnames [Random.Range (0, ausgroundnames.Length)];
-			} else if (val == "india") {
+				scenename = ausgroundnames [Random.Range (0, ausgroundnames.Length)];
+			} else if (scenename == "india") {
 				// Upper bound 10 reaches indices 0..9, all ten Indian grounds.
-				val = indiangroundnames [Random.Range (0, indiangroundnames.Length)];
-			} else if (val == "england") {
+				scenename = indiangroundnames [Random.Range (0, indiangroundnames.Length)];
+			} else if (scenename == "england") {
 				// Upper bound 5 reaches indices 0..4, all five English grounds.
-				val = englandgroundnames [Random.Range (0, englandgroundnames.Length)];
+				scenename = englandgroundnames [Random.Range (0, englandgroundnames.Length)];
 			} else if (PlayerPrefs.GetString ("myCountryDress") != "nil" || PlayerPrefs.GetString ("isStatematch") == "y") {
-				val = "general";
+				scenename = "general";
 			} else if (PlayerPrefs.GetString (profile_id + "currentTurnament") != "ipl" && PlayerPrefs.GetString (profile_id + "currentTurnament") != "aus_league") {
-				val = "divStadium";
+				scenename = "divStadium";
 			}
 
 			PlayerPrefs.SetString (profile_id + "oppfornews", PlayerPrefs.GetString ("myOpp"));
@@ -123,7 +123,7 @@ public class LoadNextScreen : LoadingChanger
 			// Sample and practice matches always use the division stadium, overriding everything
 			// chosen above.
 			if (PlayerPrefs.GetString (profile_id + "currentresultsetprefab") == "samplematch" || PlayerPrefs.GetString (profile_id + "currentresultsetprefab") == "Practice") {
-				val = "divStadium";
+				scenename = "divStadium";
 			}
 
 			// Stays empty for tournaments other than ipl and aus_league, so their keys read as
@@ -139,23 +139,23 @@ public class LoadNextScreen : LoadingChanger
 			// Finals reuse a stored stadium only when one was saved; otherwise the earlier choice
 			// stands.
 			if (PlayerPrefs.GetString (profile_id + "currentresultsetprefab") == "winner" && PlayerPrefs.GetString (profile_id + "winner_" + turnamentname + "_stadium") != string.Empty) {
-				val = PlayerPrefs.GetString (profile_id + "winner_" + turnamentname + "_stadium");
+				scenename = PlayerPrefs.GetString (profile_id + "winner_" + turnamentname + "_stadium");
 			} else if (PlayerPrefs.GetString (profile_id + "currentresultsetprefab") == "final1" || PlayerPrefs.GetString (profile_id + "currentresultsetprefab") == "final2") {
 				if (PlayerPrefs.GetString (profile_id + "runner_" + turnamentname + "_stadium") != string.Empty) {
-					val = PlayerPrefs.GetString (profile_id + "runner_" + turnamentname + "_stadium");
+					scenename = PlayerPrefs.GetString (profile_id + "runner_" + turnamentname + "_stadium");
 				}
 			}
 
 			// A quick-play stadium overrides all tournament rules; the main menu clears it on each
 			// visit.
 			if (PlayerPrefs.GetString ("QuickplayStadium") != string.Empty) {
-				val = PlayerPrefs.GetString ("QuickplayStadium");
+				scenename = PlayerPrefs.GetString ("QuickplayStadium");
 			}
-			PlayerPrefs.SetString (profile_id + "typeofground", val);
+			PlayerPrefs.SetString (profile_id + "typeofground", scenename);
 		}	
 		// Quality is fixed at level 2 for a new career; otherwise it follows system memory in MB:
 		// under 700 gives 0, under 1500 gives 1, else 2.
-		if (val == "NewCareer")
+		if (scenename == "NewCareer")
 		{
 			QualitySettings.SetQualityLevel(2);
 		}
@@ -177,8 +177,8 @@ public class LoadNextScreen : LoadingChanger
 			}
 
 	
-		PlayerPrefs.SetString ("current_scene_name", val);
-		async = SceneManager.LoadSceneAsync (val);
+		PlayerPrefs.SetString ("current_scene_name", scenename);
+		async = SceneManager.LoadSceneAsync (scenename);
 		// Holding activation keeps async.isDone false until Update turns activation on at 0.99.
 		async.allowSceneActivation = false;
 		// Runs until both the scene is done and the bar passes 0.99, so the bar always takes the
