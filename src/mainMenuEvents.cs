@@ -122,8 +122,8 @@ public class mainMenuEvents : resetAllPrefab
 		SceneManager.LoadScene("loadingscreen");
 
 	}
-	public void music_onoff(bool val){
-		if(val)
+	public void music_onoff(bool isOn){
+		if(isOn)
 		{
 			if(GameObject.Find("Sound_Obj"))
 				GameObject.Find("Sound_Obj").SendMessage("On_Music");
@@ -134,8 +134,8 @@ public class mainMenuEvents : resetAllPrefab
 
 		}
 	}
-	public void sound_onoff(bool val){
-		if(val)
+	public void sound_onoff(bool isOn){
+		if(isOn)
 		{
 			if(GameObject.Find("Sound_Obj"))
 				GameObject.Find("Sound_Obj").SendMessage("On_Sound");
@@ -167,13 +167,13 @@ public class mainMenuEvents : resetAllPrefab
 	/// <summary>
 	/// Menu button handler; also marks the level-up notice as shown and clears quick-play mode.
 	/// </summary>
-	public void Start_Anim_menu (string val)
+	public void Start_Anim_menu (string menuItem)
 	{
 		GameObject.Find("Sound_Obj").GetComponent<Sound_Play>().quickplayenabled = false;
 		Time.timeScale = 1;
 		PlayerPrefs.SetString (profile_id + "islevelupshown", "y");
 		MenutransSounds();
-		switch (val) {
+		switch (menuItem) {
 		case "mycareer":
 			{
 				btnGroup1.SetActive (false);
