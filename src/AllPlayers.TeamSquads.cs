@@ -968,13 +968,13 @@ public partial class AllPlayers : AllTeam
 
             // The colour is chosen from the player's own country, not from the team being loaded.
             // Every array has 11 entries, one per player in the eleven.
-            string string_value;
+            string color_id;
             if (PlayerPrefs.GetString(profile_id_allPlayer + "player_Country") != null)
-                string_value = getPlayerColor_id(PlayerPrefs.GetString(profile_id_allPlayer + "player_Country"));
+                color_id = getPlayerColor_id(PlayerPrefs.GetString(profile_id_allPlayer + "player_Country"));
             else
-                string_value = null;
+                color_id = null;
 
-            switch (string_value)
+            switch (color_id)
             {
                 case "1":
 		BowlerColor = new string[]{"a","b","b","b","b","b","b","b","b","b","b"};
@@ -2035,13 +2035,13 @@ BowlerColor = new string[]{"c","c","c","c","c","d","d","d","d","d","a"};
 
             // As in the "div" branch, the colour comes from the player's own country and overrides
             // nothing team-specific.
-            string string_value;
+            string color_id;
             if (PlayerPrefs.GetString(profile_id_allPlayer + "player_Country") != null)
-                string_value = getPlayerColor_id(PlayerPrefs.GetString(profile_id_allPlayer + "player_Country"));
+                color_id = getPlayerColor_id(PlayerPrefs.GetString(profile_id_allPlayer + "player_Country"));
             else
-                string_value = null;
+                color_id = null;
 
-            switch (string_value)
+            switch (color_id)
             {
                 case "1":
 		BowlerColor = new string[]{"a","b","b","b","b","b","b","b","b","b","b"};
@@ -2280,13 +2280,13 @@ BowlerColor = new string[]{"c","c","c","c","c","d","d","d","d","d","a"};
                 }
        
 
-            string string_value;
+            string color_id;
             if (PlayerPrefs.GetString(profile_id_allPlayer + "player_Country") != null)
-                string_value = getPlayerColor_id(PlayerPrefs.GetString(profile_id_allPlayer + "player_Country"));
+                color_id = getPlayerColor_id(PlayerPrefs.GetString(profile_id_allPlayer + "player_Country"));
             else
-                string_value = null;
+                color_id = null;
 
-            switch (string_value)
+            switch (color_id)
             {
                 case "1":
 		BowlerColor = new string[]{"a","b","b","b","b","b","b","b","b","b","b"};
@@ -2479,13 +2479,13 @@ BowlerColor = new string[]{"c","c","c","c","c","d","d","d","d","d","a"};
 
                 // In the "country" and "nat_t20" modes the colour is keyed on "myOpp" rather than
                 // on the player's country.
-                string string_value;
+                string color_id;
                 if (PlayerPrefs.GetString("myOpp") != null)
-                    string_value = getPlayerColor_id(PlayerPrefs.GetString("myOpp"));
+                    color_id = getPlayerColor_id(PlayerPrefs.GetString("myOpp"));
                 else
-                    string_value = null;
+                    color_id = null;
 
-                switch (string_value)
+                switch (color_id)
 
                 {
                     case "1":
@@ -2632,13 +2632,13 @@ BowlerColor = new string[]{"a", "b", "c", "d", "a", "b", "c", "d", "a", "b", "c"
                 }
 
 
-                string string_value;
+                string color_id;
                 if (PlayerPrefs.GetString("myOpp") != null)
-                    string_value = getPlayerColor_id(PlayerPrefs.GetString("myOpp"));
+                    color_id = getPlayerColor_id(PlayerPrefs.GetString("myOpp"));
                 else
-                    string_value = null;
+                    color_id = null;
 
-                switch (string_value)
+                switch (color_id)
 
                 {
                     case "1":
@@ -2679,14 +2679,14 @@ BowlerColor = new string[]{"a", "b", "c", "d", "a", "b", "c", "d", "a", "b", "c"
             allrounderList = country_odit11_allrounder;
 
 
-                string string_value;
+                string color_id;
 
                 if (PlayerPrefs.GetString("myOpp") != null)
-                    string_value = getPlayerColor_id(PlayerPrefs.GetString("myOpp"));
+                    color_id = getPlayerColor_id(PlayerPrefs.GetString("myOpp"));
                 else
-                    string_value = null;
+                    color_id = null;
 
-                switch (string_value)
+                switch (color_id)
 
                 {
                     case "1":
@@ -2715,13 +2715,13 @@ BowlerColor = new string[]{"a", "b", "c", "d", "a", "b", "c", "d", "a", "b", "c"
         if (PlayerPrefs.GetString(profile_id_allPlayer + "playerCurrendStand") == "tutoriel" || PlayerPrefs.GetString(profile_id_allPlayer + "currentresultsetprefab") == "samplematch" || PlayerPrefs.GetString(profile_id_allPlayer + "currentresultsetprefab") == "Practice")
         {
 
-            string string_value;
+            string color_id;
             if (PlayerPrefs.GetString(profile_id_allPlayer + "player_Country") != null)
-                string_value = getPlayerColor_id(PlayerPrefs.GetString(profile_id_allPlayer + "player_Country"));
+                color_id = getPlayerColor_id(PlayerPrefs.GetString(profile_id_allPlayer + "player_Country"));
             else
-                string_value = null;
+                color_id = null;
 
-            switch (string_value)
+            switch (color_id)
             {
                 case "1":
 		BowlerColor = new string[]{"a","b","b","b","b","b","b","b","b","b","b"};
