@@ -17,7 +17,7 @@ public partial class AllPlayers : AllTeam
         // below matches the name.
         current_team_name = name;
         profile_id_allPlayer = PlayerPrefs.GetString("Profile_id");
-        int ind;
+        int squad_set;
         // In this switch and the "ipl" and "div" switches there is no default. An index with no
         // case leaves every field holding the previous team's values.
         if ((PlayerPrefs.GetString("playerCurrendStand_for_team") == "aus_league"))
@@ -113,15 +113,15 @@ public partial class AllPlayers : AllTeam
         }
         else if ((PlayerPrefs.GetString("playerCurrendStand_for_team") == "ipl"))
         {
-            // ind picks between the two IPL squad sets: 1 for the plain arrays, 2 for the "_F"
+            // squad_set picks between the two IPL squad sets: 1 for the plain arrays, 2 for the "_F"
             // arrays.
-            ind = 1;
+            squad_set = 1;
 
             // The myTeam value is lower-cased first, so "Gujarat", "GUJARAT" and "gujarat" all
             // select the "_F" set.
             if (PlayerPrefs.GetString("myTeam").ToLower() == "gujarat" || PlayerPrefs.GetString("myTeam").ToLower() == "pune")
             {
-                ind = 2;
+                squad_set = 2;
             }
 
             int team_index;
@@ -130,9 +130,9 @@ public partial class AllPlayers : AllTeam
             switch (team_index)
             {
                 case 0: // Chennai
-                    // Both branches of this case assign the same chennai arrays, so ind makes no
+                    // Both branches of this case assign the same chennai arrays, so squad_set makes no
                     // difference for this team.
-                    if (ind == 1)
+                    if (squad_set == 1)
                     {
                         batsmanNames = chennai_playerNames;
                         batsmanHand = chennai_playerHand;
@@ -142,7 +142,7 @@ public partial class AllPlayers : AllTeam
                         bowlerStyle_selection = chennai_bowlStyle_selection;
                         allrounderList = chennai_allrounder;
                     }
-                    else if (ind == 2)
+                    else if (squad_set == 2)
                     {
                         batsmanNames = chennai_playerNames;
                         batsmanHand = chennai_playerHand;
@@ -154,7 +154,7 @@ public partial class AllPlayers : AllTeam
                     }
                     break;
                 case 1: // Delhi
-                    if (ind == 1)
+                    if (squad_set == 1)
                     {
                         batsmanNames = delhi_playerNames;
                         batsmanHand = delhi_playerHand;
@@ -165,7 +165,7 @@ public partial class AllPlayers : AllTeam
 
                         bowlerStyle_selection = delhi_bowlStyle_selection;
                     }
-                    else if (ind == 2)
+                    else if (squad_set == 2)
                     {
                         batsmanNames = delhi_F_playerNames;
                         batsmanHand = delhi_F_playerHand;
@@ -177,7 +177,7 @@ public partial class AllPlayers : AllTeam
                     }
                     break;
                 case 2: // Punjab
-                    if (ind == 1)
+                    if (squad_set == 1)
                     {
                         batsmanNames = punjap_playerNames;
                         batsmanHand = punjap_playerHand;
@@ -187,7 +187,7 @@ public partial class AllPlayers : AllTeam
                         allrounderList = punjap_allrounder;
                         bowlerStyle_selection = punjap_bowlStyle_selection;
                     }
-                    else if (ind == 2)
+                    else if (squad_set == 2)
                     {
                         batsmanNames = punjap_F_playerNames;
                         batsmanHand = punjap_F_playerHand;
@@ -200,7 +200,7 @@ public partial class AllPlayers : AllTeam
                     break;
                 case 3: //Kolkatha Knight Riders       
 
-                    if (ind == 1)
+                    if (squad_set == 1)
                     {
                         batsmanNames = kolkatha_playerNames;
                         batsmanHand = kolkatha_playerHand;
@@ -211,7 +211,7 @@ public partial class AllPlayers : AllTeam
                         bowlerStyle_selection = kolkatha_bowlStyle_selection;
 
                     }
-                    else if (ind == 2)
+                    else if (squad_set == 2)
                     {
                         batsmanNames = kolkatha_F_playerNames;
                         batsmanHand = kolkatha_F_playerHand;
@@ -224,7 +224,7 @@ public partial class AllPlayers : AllTeam
                     break;
 
                 case 4: // Mumbai Indians
-                    if (ind == 1)
+                    if (squad_set == 1)
                     {
                         batsmanNames = mumbai_playerNames;
                         batsmanHand = mumbai_playerHand;
@@ -234,7 +234,7 @@ public partial class AllPlayers : AllTeam
                         allrounderList = mumbai_allrounder;
                         bowlerStyle_selection = mumbai_bowlStyle_selection;
                     }
-                    else if (ind == 2)
+                    else if (squad_set == 2)
                     {
                         batsmanNames = mumbai_F_playerNames;
                         batsmanHand = mumbai_F_playerHand;
@@ -247,9 +247,9 @@ public partial class AllPlayers : AllTeam
                     break;
 
                 case 5: // Rajasthan Royals
-                    // Both branches of this case assign the same rajastan arrays, so ind makes no
+                    // Both branches of this case assign the same rajastan arrays, so squad_set makes no
                     // difference for this team.
-                    if (ind == 1)
+                    if (squad_set == 1)
                     {
                         batsmanNames = rajastan_playerNames;
                         batsmanHand = rajastan_playerHand;
@@ -259,7 +259,7 @@ public partial class AllPlayers : AllTeam
                         allrounderList = rajastan_allrounder;
                         bowlerStyle_selection = rajastan_bowlStyle_selection;
                     }
-                    else if (ind == 2)
+                    else if (squad_set == 2)
                     {
                         batsmanNames = rajastan_playerNames;
                         batsmanHand = rajastan_playerHand;
@@ -271,7 +271,7 @@ public partial class AllPlayers : AllTeam
                     }
                     break;
                 case 6: // Royal Challengers Bangalore
-                    if (ind == 1)
+                    if (squad_set == 1)
                     {
                         batsmanNames = banglore_playerNames;
                         batsmanHand = banglore_playerHand;
@@ -281,7 +281,7 @@ public partial class AllPlayers : AllTeam
                         allrounderList = banglore_allrounder;
                         bowlerStyle_selection = banglore_bowlStyle_selection;
                     }
-                    else if (ind == 2)
+                    else if (squad_set == 2)
                     {
                         batsmanNames = banglore_F_playerNames;
                         batsmanHand = banglore_F_playerHand;
@@ -293,7 +293,7 @@ public partial class AllPlayers : AllTeam
                     }
                     break;
                 case 7: // Sunrisers Hyderabad
-                    if (ind == 1)
+                    if (squad_set == 1)
                     {
                         batsmanNames = hyderabad_playerNames;
                         batsmanHand = hyderabad_playerHand;
@@ -303,7 +303,7 @@ public partial class AllPlayers : AllTeam
                         allrounderList = hyderabad_allrounder;
                         bowlerStyle_selection = hyderabad_bowlStyle_selection;
                     }
-                    else if (ind == 2)
+                    else if (squad_set == 2)
                     {
                         batsmanNames = hyderabad_F_playerNames;
                         batsmanHand = hyderabad_F_playerHand;
@@ -314,7 +314,7 @@ public partial class AllPlayers : AllTeam
                         bowlerStyle_selection = hyderabad_F_bowlStyle_selection;
                     }
                     break;
-                // Gujarat and Pune have only "_F" arrays, and these cases ignore ind.
+                // Gujarat and Pune have only "_F" arrays, and these cases ignore squad_set.
                 case 8: // Gujarat Lions
                     batsmanNames = gujarat_F_playerNames;
                     batsmanHand = gujarat_F_playerHand;
