@@ -31,8 +31,7 @@ public partial class AllPlayers : AllTeam{
 				string tempBatHand = batsmanHand[10];
 				string tempBowStyle = BowlerStyle[10];
 				string tempBowHand = BowlerHand[10];
-				string temp_allrounderList = string.Empty;
-				temp_allrounderList = allrounderList[10];
+				string temp_allrounderList = allrounderList[10];
 				string temp_bowlerstyleselection = bowlerStyle_selection[10]; 
 				// Copies from the top down so each entry moves before it is overwritten. All six
 				// parallel arrays shift together to stay aligned by slot, which requires at least
