@@ -83,7 +83,7 @@ namespace UnityEngine
 			{
 				Camera first = null;
 				foreach (GameObject g in Engine.all)
-					if (g.Live_) foreach (Component c in g.components)
+					if (g.ActiveInScene) foreach (Component c in g.components)
 						if (c is Camera cam && cam.enabled && !c.destroyed) { if (g.tag == "MainCamera") return cam; first ??= cam; }
 				return first;
 			}

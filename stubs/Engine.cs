@@ -69,14 +69,14 @@ namespace UnityEngine
 				fixedTime += FixedStep;
 				foreach (MonoBehaviour b in Running()) if (Runs(b)) Message(b, "FixedUpdate");
 				foreach (GameObject g in all.ToArray())
-					if (g.Live_) foreach (Component c in g.components.ToArray()) (c as Rigidbody)?.Integrate(FixedStep);
+					if (g.ActiveInScene) foreach (Component c in g.components.ToArray()) (c as Rigidbody)?.Integrate(FixedStep);
 			}
 			Time.deltaTime = dt;
 			foreach (MonoBehaviour b in Running()) if (Runs(b)) Message(b, "Update");
 			foreach (Coroutine co in routines.ToArray())
 			{
 				if (co.done) continue;
-				if (co.owner.destroyed || !co.owner.go.Live_) co.done = true;
+				if (co.owner.destroyed || !co.owner.go.ActiveInScene) co.done = true;
 				else if (co.frame < frame && co.Ready()) co.Advance();
 			}
 			routines.RemoveAll(c => c.done);
@@ -111,7 +111,7 @@ namespace UnityEngine
 		/// <summary>Takes the object out of the world as a prefab: not found, not updated; Instantiate copies it into the scene.</summary>
 		public static GameObject MakePrefab(GameObject go)
 		{
-			if (go.Live_) Sleep(go.ActiveSubtree(), true);
+			if (go.ActiveInScene) Sleep(go.ActiveSubtree(), true);
 			go.tr.parentT?.children.Remove(go.tr);
 			go.tr.parentT = null;
 			go.prefab = true;
@@ -125,10 +125,10 @@ namespace UnityEngine
 		{
 			var list = new List<MonoBehaviour>();
 			foreach (GameObject g in all.ToArray())
-				if (g.Live_) foreach (Component c in g.components) if (c is MonoBehaviour b && b.enabled && b.started) list.Add(b);
+				if (g.ActiveInScene) foreach (Component c in g.components) if (c is MonoBehaviour b && b.enabled && b.started) list.Add(b);
 			return list;
 		}
-		static bool Runs(MonoBehaviour b) => !b.destroyed && b.enabled && b.go.Live_;
+		static bool Runs(MonoBehaviour b) => !b.destroyed && b.enabled && b.go.ActiveInScene;
 
 		static void RunStarts()
 		{
@@ -136,7 +136,7 @@ namespace UnityEngine
 			{
 				var list = new List<MonoBehaviour>();
 				foreach (GameObject g in all.ToArray())
-					if (g.Live_) foreach (Component c in g.components) if (c is MonoBehaviour b && b.enabled && b.awoken && !b.started) list.Add(b);
+					if (g.ActiveInScene) foreach (Component c in g.components) if (c is MonoBehaviour b && b.enabled && b.awoken && !b.started) list.Add(b);
 				if (list.Count == 0) return;
 				foreach (MonoBehaviour b in list) if (Runs(b) && !b.started) { b.started = true; Message(b, "Start"); }
 			}
@@ -162,7 +162,7 @@ namespace UnityEngine
 				List<Component> woken = deferred;
 				deferred = null;
 				var seen = new HashSet<Component>();
-				foreach (Component c in woken) if (seen.Add(c) && !c.destroyed && c.go.Live_) WakeOne(c);
+				foreach (Component c in woken) if (seen.Add(c) && !c.destroyed && c.go.ActiveInScene) WakeOne(c);
 			}
 		}
 
@@ -171,7 +171,7 @@ namespace UnityEngine
 		{
 			if (deferred != null) { deferred.Add(c); return; }
 			if (!c.awoken) { c.awoken = true; Message(c, "Awake"); }
-			if (c is Behaviour b && b.enabled && !c.destroyed && c.go.Live_) Message(c, "OnEnable");
+			if (c is Behaviour b && b.enabled && !c.destroyed && c.go.ActiveInScene) Message(c, "OnEnable");
 		}
 		internal static void Wake(List<GameObject> gos)
 		{
@@ -195,7 +195,7 @@ namespace UnityEngine
 			if (o.destroyed) return;
 			if (o is GameObject g)
 			{
-				if (g.Live_) Sleep(g.ActiveSubtree(), true);
+				if (g.ActiveInScene) Sleep(g.ActiveSubtree(), true);
 				foreach (GameObject x in g.ActiveSubtree(true))
 				{
 					x.destroyed = true;
@@ -207,7 +207,7 @@ namespace UnityEngine
 			else if (o is Transform) Debug.LogError("Can't destroy Transform component of '" + o.name + "'.");
 			else if (o is Component c)
 			{
-				if (c.go.Live_) SleepOne(c, true);
+				if (c.go.ActiveInScene) SleepOne(c, true);
 				c.destroyed = true;
 				c.go.components.Remove(c);
 			}
@@ -252,7 +252,7 @@ namespace UnityEngine
 					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 						if ((t.Assembly == typeof(Engine).Assembly || f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsDefined(typeof(NonSerializedAttribute)) && !f.IsInitOnly)
 							f.SetValue(to, CopyValue(f.GetValue(from), m));
-			if (root.Live_) Wake(root.ActiveSubtree());
+			if (root.ActiveInScene) Wake(root.ActiveSubtree());
 			return root;
 		}
 

@@ -69,18 +69,18 @@ namespace UnityEngine
 		internal GameObject Root { get { Transform t = tr; while (t.parentT != null) t = t.parentT; return t.go; } }
 		/// <summary>In the loaded world: not destroyed and not part of a prefab.</summary>
 		internal bool InScene => !destroyed && !Root.prefab;
-		internal bool Live_ => InScene && activeInHierarchy;
+		internal bool ActiveInScene => InScene && activeInHierarchy;
 
 		/// <summary>The first active object in the world with this exact name (persistent ones included).</summary>
 		public static GameObject Find(string name)
 		{
 			foreach (GameObject g in Engine.all)
-				if (g.name == name && g.Live_) return g;
+				if (g.name == name && g.ActiveInScene) return g;
 			return null;
 		}
 
 		/// <summary>The active objects in the world with this tag.</summary>
-		public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.all.FindAll(g => g.tag == tag && g.Live_).ToArray();
+		public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.all.FindAll(g => g.tag == tag && g.ActiveInScene).ToArray();
 
 		public void SetActive(bool value)
 		{
@@ -109,7 +109,7 @@ namespace UnityEngine
 			var c = (Component)Activator.CreateInstance(type, true);
 			c.go = this;
 			components.Add(c);
-			if (Live_) Engine.WakeOne(c);
+			if (ActiveInScene) Engine.WakeOne(c);
 			return c;
 		}
 
@@ -171,7 +171,7 @@ namespace UnityEngine
 			{
 				if (on == value) return;
 				on = value;
-				if (awoken && go != null && go.Live_) Engine.Message(this, value ? "OnEnable" : "OnDisable");
+				if (awoken && go != null && go.ActiveInScene) Engine.Message(this, value ? "OnEnable" : "OnDisable");
 			}
 		}
 	}

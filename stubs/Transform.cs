@@ -49,14 +49,14 @@ namespace UnityEngine
 		public void SetParent(Transform p, bool worldPositionStays = true)
 		{
 			Vector3 pos = position; Quaternion rot = rotation;
-			bool wasLive = go.Live_;
+			bool wasLive = go.ActiveInScene;
 			List<GameObject> sub = wasLive ? go.ActiveSubtree() : null;
 			parentT?.children.Remove(this);
 			parentT = p;
 			p?.children.Add(this);
 			if (worldPositionStays) { position = pos; rotation = rot; }
-			if (wasLive && !go.Live_) Engine.Sleep(sub, true);
-			else if (!wasLive && go.Live_) Engine.Wake(go.ActiveSubtree());
+			if (wasLive && !go.ActiveInScene) Engine.Sleep(sub, true);
+			else if (!wasLive && go.ActiveInScene) Engine.Wake(go.ActiveSubtree());
 		}
 
 		/// <summary>A child by name, or by a path of names separated by '/'.</summary>
