@@ -20,21 +20,21 @@ public class FielderCreation : MonoBehaviour
 	/// <summary>
 	/// The fielders a trigger zone names (by their field positions) run to the ball, unless one has it.
 	/// </summary>
-	public void ActivateFielder(string[] fielderNames)
+	public void ActivateFielder(string[] zoneFielders)
 	{
 		if (isCollectStop)
 		{
 			return;
 		}
-		foreach (string n in fielderNames)
+		foreach (string n in zoneFielders)
 		{
 			setFielderActive(n, true);
 		}
 	}
 
-	public void DeActivateFielder_Selected(string[] fielderNames)
+	public void DeActivateFielder_Selected(string[] zoneFielders)
 	{
-		foreach (string n in fielderNames)
+		foreach (string n in zoneFielders)
 		{
 			setFielderActive(n, false);
 		}
