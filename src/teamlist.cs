@@ -31,11 +31,11 @@ public class teamlist : MonoBehaviour
 
 	string list(string[] names, string[] types)
 	{
-		string val = string.Empty;
+		string text = string.Empty;
 		for (int i = 0; i < names.Length; i++)
 		{
-			val += names[i] + "  " + types[i] + "\n";
+			text += names[i] + "  " + types[i] + "\n";
 		}
-		return val;
+		return text;
 	}
 }
