@@ -20,6 +20,6 @@ public static class LoadingScreenScene
 		load.desc = WithText("desc", "", load.LoadingPanel).GetComponent<Text>();
 		load.sachinImg = Add<Image>(Make("sachinImg", load.LoadingPanel));
 		load.sachinSprite = new Sprite[3];
-		for (int i = 0; i < 3; i++) load.sachinSprite[i] = new Sprite { name = "loading" + i };
+		for (int i = 0; i < load.sachinSprite.Length; i++) load.sachinSprite[i] = new Sprite { name = "loading" + i };
 	}
 }

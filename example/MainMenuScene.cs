@@ -64,7 +64,7 @@ public static class MainMenuScene
 		social.profile = new GameObject[3];
 		social.Name = new Text[3];
 		social.avatar = new GameObject[3];
-		for (int i = 0; i < 3; i++)
+		for (int i = 0; i < social.profile.Length; i++)
 		{
 			social.profile[i] = Make("friend" + i, social.gameObject);
 			social.Name[i] = WithText("friend" + i + "_name", "", social.profile[i]).GetComponent<Text>();
