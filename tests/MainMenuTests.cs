@@ -25,7 +25,7 @@ public class MainMenuTests
 	}
 }
 
-public class MainMenuJobTests
+public class MainMenuButtonTests
 {
 	static Sound_Play Sound() => GameObject.Find("Sound_Obj").GetComponent<Sound_Play>();
 
