@@ -15,7 +15,7 @@ public class HawkEye : MonoBehaviour
     /// One position list per finished delivery, in the order endHawk was called.
     /// </summary>
     List<List<Vector3>> store_inn1 = new List<List<Vector3>>();
-    List<Vector3> value=new List<Vector3>();
+    List<Vector3> ballPath=new List<Vector3>();
     public Material mat_line;
     GameObject ball;
     bool isTrackHawk=false;
@@ -45,7 +45,7 @@ public void resetHawkEye(){
         _parent.SetActive(false);
         isTrackHawk=true;
         ball=ballObj;
-        value=new List<Vector3>();
+        ballPath=new List<Vector3>();
         gameObject.SendMessage("startTrack");
         isDraw=false;
     }
@@ -56,7 +56,7 @@ public void resetHawkEye(){
     public void endHawk(){
         isTrackHawk=false;
         if(!isDraw){
-       store_inn1.Add(value);
+       store_inn1.Add(ballPath);
        isDraw=true;
         }
     }
@@ -67,22 +67,22 @@ public void resetHawkEye(){
     IEnumerator startTrack(){
         while(isTrackHawk){
             if(ball){
-                 value.Add(ball.transform.position);
+                 ballPath.Add(ball.transform.position);
             }
             yield return new WaitForSeconds(0.05f);
         }
     }
     /// <summary>
-    /// Needs at least three samples: it reads value[Count-2] and value[2], and throws on shorter
+    /// Needs at least three samples: it reads ballPath[Count-2] and ballPath[2], and throws on shorter
     /// lists.
     /// </summary>
     IEnumerator drawsingle(){
-        Vector3 prev_val=value[value.Count-2];
-        Vector3 curr_val=value[value.Count-1];
+        Vector3 prev_val=ballPath[ballPath.Count-2];
+        Vector3 curr_val=ballPath[ballPath.Count-1];
 
-        // Overwrites the first sample with value[1] + (value[2] - value[1]), which equals
-        // value[2].
-        value[0] = value[1] + (value[2] - value[1]);
+        // Overwrites the first sample with ballPath[1] + (ballPath[2] - ballPath[1]), which equals
+        // ballPath[2].
+        ballPath[0] = ballPath[1] + (ballPath[2] - ballPath[1]);
 
                 Vector3 newVal = new Vector3(0, 0, 0);
 
@@ -98,18 +98,18 @@ public void resetHawkEye(){
 
                     curr_val = newVal;
 
-                    value.Add(curr_val);
+                    ballPath.Add(curr_val);
 
                 }
 
-                if (value.Count >= 2) {
+                if (ballPath.Count >= 2) {
 
                     // One marker ball is moved along the segments as they are drawn, 0.02 s apart.
                     GameObject newHawkBall = Instantiate(ball_show);
                     newHawkBall.name = "HawkEye_child";
                     newHawkBall.transform.parent = _parent.transform;
 
-                    for (int i = 1; i < value.Count; i++) {
+                    for (int i = 1; i < ballPath.Count; i++) {
 
                          // The striker is parked far off-screen so the trail is not hidden by it.
                          if(GameObject.Find("striker"))
@@ -124,7 +124,7 @@ public void resetHawkEye(){
                          // Show coroutines find and delete children by that name.
                          lineObj.name = "HawkEye_child";
 
-                        newHawkBall.transform.position = value[i];
+                        newHawkBall.transform.position = ballPath[i];
 
                         lineObj.AddComponent<LineRenderer>();
 
@@ -132,15 +132,15 @@ public void resetHawkEye(){
                         lineObjRend.SetWidth(0.15f, 0.15f);
                         lineObjRend.material = mat_line;
                       
-                        lineObjRend.SetPosition(0, value[i-1]);
+                        lineObjRend.SetPosition(0, ballPath[i-1]);
 
-                        lineObjRend.SetPosition(1, value[i]);
+                        lineObjRend.SetPosition(1, ballPath[i]);
 
                         lineObj.transform.parent = _parent.transform;
 
-                        prev_val = value[i-1];
+                        prev_val = ballPath[i-1];
 
-                        curr_val = value[i];
+                        curr_val = ballPath[i];
 
                         // Drawing stops at the first point beyond x 11.1, so the extrapolated tail
                         // past it is not drawn.

@@ -27,7 +27,7 @@ public class wagonwheelStorage : MonoBehaviour
     public Text total_run;
     bool isReadytoDraw;
 
-    List<Vector3> value=new List<Vector3>();
+    List<Vector3> ballPath=new List<Vector3>();
 
     private int current_Inns = 1;
 
@@ -35,7 +35,7 @@ public class wagonwheelStorage : MonoBehaviour
         _parent.SetActive(false);
         isTrackWagon=true;
         ball=ballObj;
-        value=new List<Vector3>();
+        ballPath=new List<Vector3>();
         gameObject.SendMessage("startTrack");
     }
     /// <summary>
@@ -47,7 +47,7 @@ public class wagonwheelStorage : MonoBehaviour
         isTrackWagon=false;
 
         isReadytoDraw=true;
-        value.Add(ball.transform.position);
+        ballPath.Add(ball.transform.position);
     }
 
     /// <summary>
@@ -61,16 +61,16 @@ public class wagonwheelStorage : MonoBehaviour
         isReadytoDraw=false;
 
          if(runs>0){
-            if(value.Count<=0){
+            if(ballPath.Count<=0){
                 return;
             }
              
 
             // The first point is fixed at (10, 0, 0), so every shot line starts from the same
             // spot.
-            value[0] = new Vector3(10.0f, 0.0f, 0.0f);
+            ballPath[0] = new Vector3(10.0f, 0.0f, 0.0f);
 
-                for (int i = 1; i < value.Count; i++) {
+                for (int i = 1; i < ballPath.Count; i++) {
 
                     GameObject lineObj = new GameObject();
 
@@ -104,8 +104,8 @@ public class wagonwheelStorage : MonoBehaviour
 
                     }
 
-                    lineObjRend.SetPosition(0, value[i-1]);
-                    lineObjRend.SetPosition(1, value[i]);
+                    lineObjRend.SetPosition(0, ballPath[i-1]);
+                    lineObjRend.SetPosition(1, ballPath[i]);
                     lineObj.transform.parent=_parent.transform;
 
                 }
@@ -120,7 +120,7 @@ public class wagonwheelStorage : MonoBehaviour
         
         while(isTrackWagon){
             if(GameObject.Find("Spheres(Clone)")){ 
-                 value.Add(ball.transform.position);
+                 ballPath.Add(ball.transform.position);
                  if(!ball.GetComponent<Renderer>().enabled){
                      endWagonWheel();
                  }
