@@ -26,7 +26,7 @@ public class walkinscrolldetails : changeFlag
 		avg.GetComponent<Text>().text = string.Empty;
 		// Every career stat key is suffixed with this value, so figures are kept per "mid"
 		// setting.
-		int currentport = PlayerPrefs.GetInt ("mid");
+		int mid = PlayerPrefs.GetInt ("mid");
 		playername.text= PlayerPrefs.GetString (profile_id+"player_Name");
 		// Displayed age is the stored age plus the stored current-year offset.
 		age.text = ( PlayerPrefs.GetInt (profile_id+"myAge") + PlayerPrefs.GetInt (profile_id+"currentYear")).ToString();
@@ -37,31 +37,31 @@ public class walkinscrolldetails : changeFlag
 		}
 		level.text = getTourName ();
 
-		mat.text = (PlayerPrefs.GetInt (profile_id+"matchCount" + currentport)+string.Empty);
-		runs.text = (PlayerPrefs.GetInt (profile_id+"runscount" + currentport) +string.Empty);
-		inn.text = (PlayerPrefs.GetInt (profile_id+"innsCount" + currentport) + string.Empty);
+		mat.text = (PlayerPrefs.GetInt (profile_id+"matchCount" + mid)+string.Empty);
+		runs.text = (PlayerPrefs.GetInt (profile_id+"runscount" + mid) +string.Empty);
+		inn.text = (PlayerPrefs.GetInt (profile_id+"innsCount" + mid) + string.Empty);
 		// With at least one innings recorded, the shown count is one less, so the innings about to
 		// start is left out.
-		if (PlayerPrefs.GetInt (profile_id+"innsCount" + currentport) > 0)
+		if (PlayerPrefs.GetInt (profile_id+"innsCount" + mid) > 0)
 		{
-			inn.text = (PlayerPrefs.GetInt (profile_id+"innsCount" + currentport) - 1) + string.Empty;
+			inn.text = (PlayerPrefs.GetInt (profile_id+"innsCount" + mid) - 1) + string.Empty;
 		}
 		float currAvg = 0;
 		// Average divides by dismissals (innings minus not-outs). Integer maths keeps two
 		// decimals: 157 runs in 3 dismissals gives 15700 / 3 = 5233, shown as 52.33.
-		if (PlayerPrefs.GetInt (profile_id+"innsCount" + currentport) > PlayerPrefs.GetInt (profile_id+"notout" + currentport)) {
-			currAvg = (PlayerPrefs.GetInt (profile_id+"runscount" + currentport) * 100 / (PlayerPrefs.GetInt (profile_id+"innsCount" + currentport) - PlayerPrefs.GetInt (profile_id+"notout" + currentport)));
+		if (PlayerPrefs.GetInt (profile_id+"innsCount" + mid) > PlayerPrefs.GetInt (profile_id+"notout" + mid)) {
+			currAvg = (PlayerPrefs.GetInt (profile_id+"runscount" + mid) * 100 / (PlayerPrefs.GetInt (profile_id+"innsCount" + mid) - PlayerPrefs.GetInt (profile_id+"notout" + mid)));
 			avg.text = (currAvg / 100) + string.Empty;
 		} else {
 			// With no dismissals there is nothing to divide by, so total runs stand in as the
 			// average.
-			avg.text = (PlayerPrefs.GetInt (profile_id+"runscount" + currentport) + string.Empty);
+			avg.text = (PlayerPrefs.GetInt (profile_id+"runscount" + mid) + string.Empty);
 		}
-		fifty.text = (PlayerPrefs.GetInt (profile_id+"50s" + currentport) + string.Empty);
-		hundred.text = (PlayerPrefs.GetInt (profile_id+"100s" + currentport) + string.Empty);
-		hs.text = (PlayerPrefs.GetInt (profile_id+"highestrun" + currentport) +string.Empty);
+		fifty.text = (PlayerPrefs.GetInt (profile_id+"50s" + mid) + string.Empty);
+		hundred.text = (PlayerPrefs.GetInt (profile_id+"100s" + mid) + string.Empty);
+		hs.text = (PlayerPrefs.GetInt (profile_id+"highestrun" + mid) +string.Empty);
 		// Highest score is followed by its stored state string, e.g. "45" then a not-out marker.
-		hs.text = hs.text + PlayerPrefs.GetString (profile_id+"highestrun_state"+currentport);
+		hs.text = hs.text + PlayerPrefs.GetString (profile_id+"highestrun_state"+mid);
 		// In a sample match every career stat is blanked, and the name and hand come from the
 		// quick-match keys.
 		if (PlayerPrefs.GetString (profile_id+"currentresultsetprefab") == "samplematch") {
