@@ -457,21 +457,21 @@ public class keeperanim : MonoBehaviour {
 		}
 	}
 	
-	public void KeeperAnimation(string GetKeeperAnim)
+	public void KeeperAnimation(string animName)
 	{
 		// Repeating the current animation name does nothing. Callers must pass a different name,
 		// or the empty string, before they can retrigger the same clip.
-		if(last_Anim_name==GetKeeperAnim)
+		if(last_Anim_name==animName)
 		{
 			return;
 		}
 
-		last_Anim_name=GetKeeperAnim;
+		last_Anim_name=animName;
 		anim=GetComponent<Animator>();
 			// "apple" is the appeal. Its blend is 2 for a run-out, 0 for a caught wicket and 1
 			// otherwise. keeper_RunOut forces 2. The appeal also sets keeperstopall, which stops
 			// all movement in Update for the rest of the ball.
-			if(GetKeeperAnim=="apple")
+			if(animName=="apple")
 			{
 				Sound_Obj.SendMessage("changeSound", "Run out - Stumping 2");
 				Sound_Obj.SendMessage("changeSound", "Lbw appeal 1");
@@ -498,7 +498,7 @@ public class keeperanim : MonoBehaviour {
 				gameObject.transform.LookAt(new Vector3(0, 0, 0));
 				keeperstopall=true;
 			}
-			if(GetKeeperAnim=="stump_blend" || GetKeeperAnim=="runout")
+			if(animName=="stump_blend" || animName=="runout")
 			{
 				anim.SetFloat("appeal_blend",2f);
 				Controller.SendMessage("runoutCalled");
@@ -527,18 +527,18 @@ public class keeperanim : MonoBehaviour {
 		
 		// The celebration also raises keeperCatch, so the Animator can route through the catch
 		// state.
-		if(GetKeeperAnim=="Kep_cat_celb")
+		if(animName=="Kep_cat_celb")
 		{
 			anim.SetBool("keeperCatch", true);
 		}
-		if(GetKeeperAnim=="keeperCatch")
+		if(animName=="keeperCatch")
 		{
 		    GameObject.Find("CameraMover").SendMessage("camStopYlook",false);
 			GameObject.Find("CameraMover").SendMessage("camStopLook");
 			
 		}
-		if(GetKeeperAnim!=string.Empty)
-		anim.SetBool(GetKeeperAnim, true);
+		if(animName!=string.Empty)
+		anim.SetBool(animName, true);
 		
 		AdjustmentMove();
 	}
